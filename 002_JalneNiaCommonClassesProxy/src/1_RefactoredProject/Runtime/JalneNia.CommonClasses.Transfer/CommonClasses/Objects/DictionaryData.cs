@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace JalneNia.CommonClasses
+{
+    public class DictionaryData
+    {
+        public string Id { get; set; }
+
+        public string Text { get; set; }
+    }
+}

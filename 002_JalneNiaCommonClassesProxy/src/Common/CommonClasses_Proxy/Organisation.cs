@@ -1,0 +1,10 @@
+using ProtoBuf;
+
+
+namespace JalneNia.CommonClasses
+{
+    [ProtoContract]
+    public class Organisation : BaseClass
+    {
+    }
+}

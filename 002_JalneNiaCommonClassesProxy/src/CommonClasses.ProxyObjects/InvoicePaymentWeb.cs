@@ -1,0 +1,27 @@
+using ProtoBuf;
+using SLib;
+using JalneNia.CommonClasses.NonProxyObjects;
+
+namespace JalneNia.CommonClasses
+{
+    [ProtoContract]
+    public class InvoicePaymentWeb : BaseClass
+    {
+        [ProtoMember(1)]
+        public TDList<CreditCard> creditCardList { get; set; }
+        [ProtoMember(2)]
+        public string InvoiceNo { get; set; }
+        [ProtoMember(3)]
+        public long RefClient { get; set; }
+        [ProtoMember(4)]
+        public decimal? TotalIncGST { get; set; }
+        [ProtoMember(5)]
+        public decimal? PaymentReceived { get; set; }
+        [ProtoMember(6)]
+        public long RefBrand { get; set; }
+        [ProtoMember(7)]
+        public string ClientDescription { get; set; }
+        [ProtoMember(8)]
+        public string ClientABN { get; set; }
+    }
+}

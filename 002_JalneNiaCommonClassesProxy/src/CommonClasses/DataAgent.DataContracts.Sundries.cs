@@ -1,0 +1,40 @@
+using System;
+using System.Data.SqlClient;
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+using SLib;
+using SLib.Rows;
+using SLib.SQL;
+using SLib.WCF.DataProvider;
+using SLib.WCF.MessageObject;
+using SLib.Services;
+
+using JalneNia.CommonClasses;
+using JalneNia.CommonClasses.Validation;
+using JalneNia.CommonClasses.MappingContracts;
+
+namespace JalneNia.WCF.DataProvider
+{
+	#region Contracts
+
+    [DataContract]
+	public class GetBookingSundryBabySeatContract : DataExchangeContract
+	{
+		[ProtoMember(1)]
+		public Int64? RefClient { get; set; }
+
+		[ProtoMember(2)]
+		public Int64 RefSundry { get; set; }
+		[ProtoContract]
+
+        public class OutputData : OutputDataA
+		{
+			[ProtoMember(1)]
+			public decimal SundryCharges { get; set; }
+		}
+	}
+
+	#endregion Contracts
+}

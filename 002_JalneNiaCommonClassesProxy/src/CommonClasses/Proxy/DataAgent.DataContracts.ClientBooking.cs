@@ -1,0 +1,46 @@
+using System;
+using System.Data.SqlClient;
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+using SLib;
+using SLib.Rows;
+using SLib.SQL;
+using SLib.WCF.DataProvider;
+using SLib.WCF.MessageObject;
+using SLib.Services;
+
+using JalneNia.CommonClasses;
+using JalneNia.CommonClasses.Validation;
+using JalneNia.CommonClasses.MappingContracts;
+
+namespace JalneNia.WCF.DataProvider
+{
+	#region Contracts
+
+    [DataContract]
+	public class GetClientBookingIDorNOContract : DataExchangeContract
+	{
+		[ProtoMember(1)]
+		public Int64? BookingId { get; set; }
+
+		[ProtoMember(2)]
+		public String BookingNumber { get; set; }
+
+		[ProtoMember(3)]
+		public Int64? ContractorID { get; set; }
+		[ProtoContract]
+
+        public class OutputData : OutputDataA
+		{
+			[ProtoMember(1)]
+			public Int64? Id { get; set; }
+			[ProtoMember(2)]
+			public String BookingNumber { get; set; }
+		}
+	}
+
+	#endregion Contracts
+
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+using SLib;
+using SLib.Rows;
+using SLib.SQL;
+using SLib.WCF.DataProvider;
+using SLib.WCF.MessageObject;
+using SLib.Services;
+
+using JalneNia.CommonClasses;
+using JalneNia.CommonClasses.Validation;
+using JalneNia.CommonClasses.MappingContracts;
+
+namespace JalneNia.WCF.DataProvider
+{
+	#region Contracts
+
+    [DataContract]
+	public class GetChauffeurDataContract : DataExchangeContract
+	{
+		[ProtoMember(1)]
+		public Int64? Id { get; set; }
+
+		[ProtoMember(2)]
+		public Int64? PortId { get; set; }
+
+		[ProtoMember(3)]
+		public Int64? ContractorId { get; set; }
+
+        public class OutputData : OutputDataA
+		{
+			[ProtoMember(1)]
+			public List<Chauffeur> ChauffeurList { get; set; }
+		}
+	}
+
+	#endregion Contracts
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Runtime.Serialization;
+
+using ProtoBuf;
+
+using SLib;
+using SLib.Rows;
+using SLib.SQL;
+using SLib.WCF.DataProvider;
+using SLib.WCF.MessageObject;
+using SLib.Services;
+
+using JalneNia.CommonClasses;
+using JalneNia.CommonClasses.Validation;
+using JalneNia.CommonClasses.MappingContracts;
+
+namespace JalneNia.WCF.DataProvider
+{
+	#region Contracts
+
+    [DataContract]
+	public class GetChauffeurEditDataContract : DataExchangeContract
+	{
+		[ProtoMember(1)]
+		public Int64? ChauffeurId { get; set; }
+
+		[ProtoMember(2)]
+		public List<Type> LoadListTypes { get; set; }
+		[ProtoContract]
+
+        public class OutputData : OutputDataA
+		{
+			[ProtoMember(1)]
+			public Chauffeur Chauffeur { get; set; }
+			[ProtoMember(2)]
+			public List<Suburb> SuburbList { get; set; }
+		}
+	}
+
+	#endregion Contracts
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace JalneNia.CommonClasses
+{
+    public class PaymentInstrumentList
+    {
+        public List<PaymentInstrument> paymentInstruments { get; set; }
+    }
+}

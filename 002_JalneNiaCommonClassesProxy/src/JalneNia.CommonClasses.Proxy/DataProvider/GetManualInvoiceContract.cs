@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using SLib.WCF.DataProvider;
+using System.Runtime.Serialization;
+using JalneNia.CommonClasses;
+using ProtoBuf;
+using SLib.WCF;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class GetManualInvoiceContract : DataExchangeContract
+    {
+        [ProtoMember(1)]
+        public string InvoiceNo { get; set; }
+
+        [ProtoContract]
+        public class OutputData : OutputDataA
+        {
+            [ProtoMember(1)]
+            public List<RepManualInvoice> ManualInvoiceResultList { get; set; }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using SLib.WCF.DataProvider;
+using JalneNia.CommonClasses;
+using System.Runtime.Serialization;
+using ProtoBuf;
+using SLib.WCF;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class SaveBookingContract : DataExchangeContract
+    {
+        [ProtoMember(1)]
+        public Booking Booking { get; set; }
+        [ProtoMember(2)]
+        public List<BookingPoint> BookingPointList { get; set; }
+        [ProtoMember(3)]
+        public List<BookingPassenger> BookingPassengerList { get; set; }
+        [ProtoMember(4)]
+        public List<BookingRequest> BookingRequestList { get; set; }
+        [ProtoMember(5)]
+        public List<BookingSundry> BookingSundryList { get; set; }
+        [ProtoContract]
+        public class OutputData : OutputDataA
+        {
+            [ProtoMember(1)]
+            public long BookingId { get; set; }            
+        }    
+    }
+}

@@ -1,0 +1,27 @@
+using SLib.WCF.DataProvider;
+using System.Runtime.Serialization;
+
+namespace JalneNia.WCF.DataProvider
+{
+    using ProtoBuf;
+    using JalneNia.CommonClasses;
+
+    [DataContract]
+    public class VerifyContactEmailContract : DataExchangeContract
+    {
+        [ProtoMember(1)]
+        public long? RefClient { get; set; }
+        [ProtoMember(2)]
+        public string Email { get; set; }
+
+        #region Output
+
+        [ProtoContract]
+        public class OutputData : OutputDataA
+        {
+            [ProtoMember(1)]
+            public bool IsEmailExist { get; set; }
+        }
+        #endregion
+    }
+}

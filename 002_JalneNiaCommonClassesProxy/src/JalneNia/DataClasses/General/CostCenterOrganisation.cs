@@ -1,0 +1,76 @@
+using System;
+
+namespace JalneNia.CommonClasses
+{
+    [ProtoBuf.ProtoContract]
+    public class CostCenterOrganisation : BaseClass, IDisposable
+    {
+
+        #region PropertyList
+        
+        [ProtoBuf.ProtoMember(1)]
+        public long? RefCostCenter { get; set; }
+
+        [ProtoBuf.ProtoMember(2)]
+        public long? RefOrganisation1 { get; set; }
+
+        [ProtoBuf.ProtoMember(3)]
+        public long? RefOrganisation2 { get; set; }
+
+        [ProtoBuf.ProtoMember(4)]
+        public long? RefClient { get; set; }
+
+        [ProtoBuf.ProtoMember(5)]
+        public string CostCenterCode { get; set; }
+
+        [ProtoBuf.ProtoMember(6)]
+        public string CostCenterDescription { get; set; }
+
+        [ProtoBuf.ProtoMember(7)]
+        public string Organisation1Code { get; set; }
+
+        [ProtoBuf.ProtoMember(8)]
+        public string Organisation1Description { get; set; }
+
+        [ProtoBuf.ProtoMember(9)]
+        public string Organisation2Code { get; set; }
+
+        [ProtoBuf.ProtoMember(10)]
+        public string Organisation2Description { get; set; }
+
+        [ProtoBuf.ProtoMember(11)]
+        public string ClientDescription { get; set; }
+
+        [ProtoBuf.ProtoMember(12)]
+        public string ClientAccountNo { get; set; } 
+
+        #endregion
+
+        public override void Merge(BaseClass actualObject)
+        {
+            CostCenterOrganisation objectToMerge = (CostCenterOrganisation)actualObject;
+            this.RefCostCenter = objectToMerge.RefCostCenter;
+            this.RefOrganisation1 = objectToMerge.RefOrganisation1;
+            this.RefOrganisation2 = objectToMerge.RefOrganisation2;
+            this.CostCenterCode = objectToMerge.CostCenterCode;
+            this.CostCenterDescription = objectToMerge.CostCenterDescription;
+            this.Organisation1Code = objectToMerge.Organisation1Code;
+            this.Organisation1Description = objectToMerge.Organisation1Description;
+            this.Organisation2Code = objectToMerge.Organisation2Code;
+            this.Organisation2Description = objectToMerge.Organisation2Description;
+            this.RefClient = objectToMerge.RefClient;
+            this.ClientDescription = objectToMerge.ClientDescription;
+            this.ClientAccountNo = objectToMerge.ClientAccountNo;
+        
+            base.Merge(actualObject);
+        }
+
+        public string ErrorMessage { get; set; }
+        public bool ErrorFlag { get { return !string.IsNullOrEmpty(ErrorMessage); } }
+
+        public void Dispose()
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using SLib.Logger;
+using SLib.WCF.DataProvider;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using JalneNia.CommonClasses;
+using JalneNia.MessageClasses;
+using JalneNia.WCF.DataProvider;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class SaveIssueRegisterContract : DataExchangeContract
+    {
+        #region Data
+        [ProtoBuf.ProtoMember(1)]
+        public IssueRegister IssueRegister { get; set; }
+        #endregion
+
+        #region Functions
+        public SaveIssueRegisterContract()
+        {
+        }
+        #endregion
+
+        #region Output Data
+        [ProtoBuf.ProtoContract]
+        public class OutputData : OutputDataA
+        {
+            #region Data
+            [ProtoBuf.ProtoMember(1)]
+            public long IssueRegisterId { get; set; }
+
+            [ProtoBuf.ProtoMember(2)]
+            public long IssueRegisterReferenceNo { get; set; }
+            #endregion
+
+            #region Functions
+            public OutputData()
+            {
+            }
+            #endregion
+        }
+        #endregion
+    }
+}

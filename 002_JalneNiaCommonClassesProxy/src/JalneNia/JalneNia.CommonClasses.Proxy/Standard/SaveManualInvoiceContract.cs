@@ -1,0 +1,42 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using SLib.Logger;
+using SLib.WCF.DataProvider;
+using JalneNia.CommonClasses;
+using JalneNia.MessageClasses;
+using JalneNia.WCF.DataProvider;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class SaveManualInvoiceContract : DataExchangeContract
+    {
+        #region Data
+        [ProtoBuf.ProtoMember(1)]
+        public ManualInvoiceData manualInvoice { get; set; }
+        #endregion
+
+        #region Functions
+        public SaveManualInvoiceContract()
+        {
+        }
+        #endregion
+
+        #region Output Data
+        [ProtoBuf.ProtoContract]
+        public class OutputData : OutputDataA
+        {
+            #region Data
+            [ProtoBuf.ProtoMember(1)]
+            public long ManualInvoiceID { get; set; }
+            #endregion
+
+            #region Functions
+            public OutputData()
+            {
+            }
+            #endregion
+        }
+        #endregion
+    }
+}

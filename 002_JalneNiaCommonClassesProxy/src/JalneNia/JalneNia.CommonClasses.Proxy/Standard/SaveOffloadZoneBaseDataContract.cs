@@ -1,0 +1,45 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using SLib.Logger;
+using SLib.WCF.DataProvider;
+using JalneNia.CommonClasses;
+using JalneNia.MessageClasses;
+using JalneNia.WCF.DataProvider;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class SaveOffloadZoneBaseDataContract : DataExchangeContract
+    {
+        #region Data
+        [ProtoBuf.ProtoMember(1)]
+        public OffloadZoneBase OffloadZoneBase { get; set; }
+        #endregion
+
+        #region Functions
+
+        public SaveOffloadZoneBaseDataContract()
+        {
+
+        }
+        #endregion
+
+        #region Output Data
+        [ProtoBuf.ProtoContract]
+        public class OutputData : OutputDataA
+        {
+            #region Data
+            [ProtoBuf.ProtoMember(1)]
+            public long OffloadZoneBaseId { get; set; }
+            #endregion
+
+            #region Functions
+            public OutputData()
+            {
+
+            }
+            #endregion
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using ProtoBuf;
+using JalneNia.CommonClasses;
+using System.Runtime.Serialization;
+using SLib.WCF.DataProvider;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract()]
+    public class GetRateContract: DataExchangeContract
+    {
+        [ProtoMember(1)] public long? RateId { get; set; }
+        [ProtoMember(2)] public long? RateSetId { get; set; }
+
+        [ProtoContract]
+        public class OutputData: OutputDataA
+        {
+            [ProtoMember(1)] public List<Rate> RateList { get; set; }
+        }
+    }
+}

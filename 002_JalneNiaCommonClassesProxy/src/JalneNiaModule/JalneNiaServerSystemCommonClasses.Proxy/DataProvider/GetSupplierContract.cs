@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using ProtoBuf;
+using JalneNia.CommonClasses;
+using System.Runtime.Serialization;
+using SLib.WCF.DataProvider;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract()]
+    public class GetSupplierContract : DataExchangeContract
+    {
+        [ProtoMember(1)] public long? SupplierId { get; set; }
+
+        [ProtoContract]
+        public class OutputData: OutputDataA
+        {
+            [ProtoMember(1)] public List<Supplier> SupplierList { get; set; }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using ProtoBuf;
+using JalneNia.CommonClasses;
+using System.Runtime.Serialization;
+using SLib.WCF.DataProvider;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract()]
+    public class GetUserRoleContract : DataExchangeContract
+    {
+        [ProtoMember(1)] public long? UserRoleId { get; set; }
+
+
+        [ProtoContract]
+        public class OutputData: OutputDataA
+        {
+            [ProtoMember(1)] public List<UserRole> UserRoleList { get; set; }
+        }
+    }
+}

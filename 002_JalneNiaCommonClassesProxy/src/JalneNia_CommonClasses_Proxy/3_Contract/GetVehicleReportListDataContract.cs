@@ -1,0 +1,41 @@
+using System;
+using SLib.WCF.DataProvider;
+using System.Runtime.Serialization;
+using System.Collections.Generic;
+using JalneNia.CommonClasses;
+
+using ProtoBuf;
+
+namespace JalneNia.WCF.DataProvider
+{
+	[DataContract]
+	public class GetVehicleReportListDataContract : DataExchangeContract
+	{
+		#region Input Data
+		[ProtoMember(1)]
+		public string VehicleID { get; set; }
+
+		[ProtoMember(2)]
+		public string ContractorID { get; set; }
+		[ProtoMember(3)]
+		public DateTime? FromDate { get; set; }
+
+		[ProtoMember(4)]
+		public DateTime? ToDate { get; set; }
+
+		[ProtoMember(5)]
+		public long? ChauffeurID { get; set; }
+		#endregion
+
+		#region Output Data
+
+		[ProtoContract]
+		public class OutputData : OutputDataA
+		{
+			[ProtoMember(1)]
+			public List<RepVehicleReport> VehicleReportResultList { get; set; }
+		}
+
+		#endregion
+	}
+}

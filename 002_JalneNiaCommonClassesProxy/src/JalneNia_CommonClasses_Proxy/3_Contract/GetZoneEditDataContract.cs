@@ -1,0 +1,29 @@
+using SLib.WCF.DataProvider;
+using System.Runtime.Serialization;
+using JalneNia.CommonClasses;
+
+using ProtoBuf;
+
+namespace JalneNia.WCF.DataProvider
+{
+	[DataContract]
+	public class GetZoneEditDataContract : DataExchangeContract
+	{
+		#region Input Data
+		
+		[ProtoMember(1)]
+		public long ZoneId { get; set; }
+			#endregion
+		
+		#region Output Data
+		
+		[ProtoContract]
+		public class OutputData : OutputDataA
+		{
+			[ProtoMember(1)]
+			public Zone Zone { get; set; }
+		}
+		
+		#endregion
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class GetCashReceiptContract : SLib.WCF.DataProvider.DataExchangeContract
+    {
+        [ProtoBuf.ProtoMember(1)]
+        public Nullable<long> RefClient { get; set; }
+
+        [ProtoBuf.ProtoMember(2)]
+        public Nullable<long> RefPaymentType { get; set; }
+
+        [ProtoBuf.ProtoMember(3)]
+        public Nullable<DateTime> FromDate { get; set; }
+
+        [ProtoBuf.ProtoMember(4)]
+        public Nullable<DateTime> ToDate { get; set; }
+
+        [ProtoBuf.ProtoMember(5)]
+        public Nullable<long> PortID { get; set; }
+
+        [ProtoBuf.ProtoContract]
+        public class OutputData : SLib.WCF.DataProvider.OutputDataA
+        {
+            [ProtoBuf.ProtoMember(1)]
+            public List<RepCashReceipts> CashReceiptsResultList { get; set; }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class GetContractorAdjustmentReportContract : SLib.WCF.DataProvider.DataExchangeContract
+    {
+        [ProtoBuf.ProtoMember(1)]
+        public long? InvoiceId { get; set; }
+
+        [ProtoBuf.ProtoContract]
+        public class OutputData : SLib.WCF.DataProvider.OutputDataA
+        {
+            [ProtoBuf.ProtoMember(1)]
+            public List<repContractorAdjustment> repContractorAdjusmentList { get; set; }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using SLib.WCF.DataProvider;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class GetContractorEftTransferDataContract : DataExchangeContract
+    {
+        [ProtoBuf.ProtoMember(1)]
+        public DateTime? FromDate { get; set; }
+
+        [ProtoBuf.ProtoMember(2)]
+        public DateTime? ToDate { get; set; }
+
+        [ProtoBuf.ProtoMember(3)]
+        public long? PortId { get; set; }
+
+        [ProtoBuf.ProtoContractAttribute]
+        public class OutputData : OutputDataA
+        {
+            [ProtoBuf.ProtoMember(1)]
+            public List<repEFTTransferBankReport> EFTTransferBankList { get; set; }
+
+            public List<repEFTTransferBankReport> TransferBankList { get; set; }
+        }
+    }
+}

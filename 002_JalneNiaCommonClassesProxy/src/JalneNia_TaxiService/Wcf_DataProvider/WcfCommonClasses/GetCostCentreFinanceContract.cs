@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class GetCostCentreFinanceContract : SLib.WCF.DataProvider.DataExchangeContract
+    {
+        [ProtoBuf.ProtoMember(1)]
+        public DateTime Date { get; set; }
+
+        [ProtoBuf.ProtoMember(2)]
+        public Nullable<long> RefClient { get; set; }
+
+        [ProtoBuf.ProtoMember(3)]
+        public string ClientAccountNumber { get; set; }
+
+            [ProtoBuf.ProtoContract]
+        public class OutputData : SLib.WCF.DataProvider.OutputDataA
+        {
+            [ProtoBuf.ProtoMember(1)]
+            public List<RepCostCentreFinance> RepCostCentreFinanceList { get; set; }
+        }
+    }
+}

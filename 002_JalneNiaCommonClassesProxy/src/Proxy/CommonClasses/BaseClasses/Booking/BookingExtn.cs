@@ -1,0 +1,21 @@
+using ProtoBuf;
+
+namespace JalneNia.CommonClasses
+{
+	[ProtoContract]
+	public class BookingExtn : BaseClass
+	{
+		[ProtoMember(1)]
+		public long? RefBooking { get; set; }
+		
+		[ProtoMember(2)]
+		public bool BookerEmailNotification { get; set; }
+		
+		public override void Merge(BaseClass actualObject)
+		{
+			BookingExtn o = (BookingExtn)actualObject;
+			this.RefBooking = o.RefBooking;
+			this.BookerEmailNotification = o.BookerEmailNotification;
+		}
+	}
+}

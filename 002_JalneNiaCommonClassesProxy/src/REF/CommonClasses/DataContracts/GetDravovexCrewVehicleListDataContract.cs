@@ -1,0 +1,25 @@
+using SLib;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using ProtoBuf;
+using SLib.WCF.DataProvider;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class GetDravovexCrewVehicleListDataContract : DataExchangeContract
+    {
+        [ProtoMember(1)]
+        public long? RefClient { get; set; }
+        [ProtoMember(2)]
+        public long? RefPort { get; set; }
+
+        [ProtoContract]
+        public class OutputData : SLib.WCF.DataProvider.OutputDataA
+        {
+            [ProtoMember(1)]
+            public List<VehicleType> vehicleList { get; set; }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using SLib;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using ProtoBuf;
+using SLib.WCF.DataProvider;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class GetOffloadRateIncreaseContract : DataExchangeContract
+    {
+        [ProtoMember(1)]
+        public long? OffloadRateIncreaseId { get; set; }
+        [ProtoMember(2)]
+        public long? OffloadRateId { get; set; }
+        [ProtoContract]
+        public class OutputData : SLib.WCF.DataProvider.OutputDataA
+        {
+            [ProtoMember(1)]
+            public List<OffloadRateIncrease> OffloadRateIncreaseList { get; set; }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using SLib;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using ProtoBuf;
+using SLib.WCF.DataProvider;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class GetPayRunMasterContract : DataExchangeContract
+    {
+        [ProtoMember(1)]
+        public long? PayRunNumber { get; set; }
+
+        [ProtoContract]
+        public class OutputData : SLib.WCF.DataProvider.OutputDataA
+        {
+            [ProtoMember(1)]
+            public List<PayRunNo> PayRunMaster { get; set; }
+        }
+    }
+}

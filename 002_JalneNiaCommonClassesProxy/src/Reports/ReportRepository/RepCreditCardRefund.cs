@@ -1,0 +1,70 @@
+using System;
+using SLib;
+using ProtoBuf;
+
+namespace JalneNia.CommonClasses
+{
+    [ProtoContract()]
+    public class RepCreditCardRefund: BaseClass
+    {
+        [ProtoMember(1)]
+        public string AccountNumber {get;set;}
+        [ProtoMember(2)]
+        public string BookingNumber { get; set; }
+        [ProtoMember(3)]
+        public string InvoiceNumber { get; set; }
+        [ProtoMember(4)]
+        public DateTime IssueDate { get; set; }
+        [ProtoMember(5)]
+        public decimal Cost { get; set; }
+        [ProtoMember(6)]
+        public string Merchant { get; set; }
+        [ProtoMember(7)]
+        public string ExpiryMonth { get; set; }
+        [ProtoMember(8)]
+        public string ExpiryYear { get; set; }
+        [ProtoMember(9)]
+        public string CardNumber { get; set; }
+        [ProtoMember(10)]
+        public decimal BookingAmount { get; set; }
+        [ProtoMember(11)]
+        public decimal RefundAmount { get; set; }
+        [ProtoMember(12)]
+        public string CardType { get; set; }
+        [ProtoMember(13)]
+        public string TransactionRef { get; set; }
+        [ProtoMember(14)]
+        public long RefBrand { get; set; }
+        [ProtoMember(15)]
+        public long RefClientPort { get; set; }
+        [ProtoMember(16)]
+        public long BookingId { get; set; }
+        [ProtoMember(17)]
+        public string FirstName { get; set; }
+        [ProtoMember(18)]
+        public string LastName { get; set; }
+        [ProtoMember(19)]
+        public string Email { get; set; }
+        public string Name
+        {
+            get
+            {
+                return string.Format("{0} {1} {2}", ContactTitle?.Description, FirstName, LastName);
+            }
+        }
+        [ProtoMember(20)]
+        public long RefContactTitle { get; set; }
+        [ProtoMember(21)]
+        public long RefBookingPort { get; set; }
+        [ProtoMember(22)]
+        public DateTime BookingDate { get; set; }
+        [ProtoMember(23)]
+        public long? BookingVehicleTypeId { get; set; }
+        public Port ClientPort { get; set; }
+        public Port BookingPort { get; set; }
+        public ContactTitle ContactTitle { get; set; }
+    }
+
+
+
+}

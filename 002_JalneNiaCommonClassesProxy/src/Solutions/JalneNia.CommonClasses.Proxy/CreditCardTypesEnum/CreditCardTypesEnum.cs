@@ -1,0 +1,16 @@
+namespace JalneNia.CommonClasses
+{
+    /// <summary>
+    /// This enumeration class contains names of an credit card types.
+    /// </summary>
+    public enum CreditCardTypesEnum
+    {
+        Unknown = 0,
+        JCB = 1,
+        AmericanExpress = 2,
+        DinersClub = 3,
+        Bankcard = 4,
+        MasterCard = 5,
+        Visa = 6
+    }
+}

@@ -1,0 +1,10 @@
+namespace JalneNia.CommonClasses
+{
+	public enum FacilityTypeEnum
+    {
+        InternationalAirport = 6,
+        DomesticAirport,
+        Pier,
+        Others
+    }
+}

@@ -1,0 +1,15 @@
+namespace JalneNia.CommonClasses
+{
+    /// <summary>
+    /// This enumeration class is system payment type classifier
+    /// </summary>
+    public enum PaymentTypeEnum
+    {
+        Cash = 1, 
+        CreditCard = 2, 
+        EFT = 3, 
+        Cheque = 4,
+        PayPal = 5,
+        ApplePay = 6
+    }
+}

@@ -1,0 +1,9 @@
+namespace JalneNia.CommonClasses
+{
+    public enum PortalType
+    {
+        Supplier = 1,
+
+        Contractor,
+    }
+}

@@ -1,0 +1,15 @@
+namespace JalneNia.CommonClasses
+{
+    /// <summary>
+    /// This enumeration class is data source permission system classifier
+    /// </summary>
+	public enum RoleEnum
+    {
+        Admin = 1,
+        ReadOnly = 2,
+        Student = 3,
+        Edit = 4,
+        User = 5,
+        MultiUser = 6,
+    }
+}

@@ -1,0 +1,9 @@
+namespace JalneNia.CommonClasses
+{
+    public enum SupplierAcknowledgementStatus
+    {
+        NotViewed = 1, 
+
+        Viewed
+    }
+}

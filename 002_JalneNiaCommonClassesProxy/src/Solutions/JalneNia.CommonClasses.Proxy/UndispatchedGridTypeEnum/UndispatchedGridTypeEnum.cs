@@ -1,0 +1,12 @@
+namespace JalneNia.CommonClasses
+{
+    /// <summary>
+    /// This enumeration class contains names od an undispatched grids.
+    /// </summary>
+    public enum UndispatchedGridTypeEnum
+    {
+        IxnetorUndispatchedGrid = 1,
+        CorporateUndispatchedGrid,
+        CyvarelUndispatchedGrid
+    }
+}

@@ -1,0 +1,27 @@
+using System.ServiceModel;
+using System;
+using System.Runtime.Serialization;
+using SLib.WCF.DataProvider;
+using ProtoBuf;
+using System.Collections.Generic;
+
+namespace JalneNia.WCF.DataProvider
+{
+	/// <summary>
+	/// Auto Generated. UpdateRateInBulkClient ExchangeContract.
+	/// </summary>
+	
+	[DataContract()]
+	public class UpdateRateInBulkContract : DataExchangeContract
+	{
+		[ProtoMember(1)]
+		public List<JalneNia.CommonClasses.Rate> ModifiedRatesList { get; set; }
+		
+		[ProtoContract()]
+		public new class OutputData : OutputDataA
+		{
+			[ProtoMember(1)]
+			public Int64 RatesId { get; set; }
+		}
+	}
+}

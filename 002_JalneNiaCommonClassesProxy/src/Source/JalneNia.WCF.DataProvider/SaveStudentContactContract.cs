@@ -1,0 +1,28 @@
+using System.Runtime.Serialization;
+using System.Security.Cryptography;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class SaveStudentContactContract : SLib.WCF.DataProvider.DataExchangeContract
+    {
+        #region nested types
+        [ProtoBuf.ProtoContract]
+        new public class OutputData : SLib.WCF.DataProvider.OutputDataA
+        {
+            [ProtoBuf.ProtoMember(1)]
+            public long ContactId { get; set; }
+            [ProtoBuf.ProtoMember(2)]
+            public long PassengerId { get; set; }
+        };
+        #endregion
+
+        #region properties
+        [ProtoBuf.ProtoMember(1)]
+        public JalneNia.CommonClasses.Contact Contact { get; set; }
+        [ProtoBuf.ProtoMember(2)]
+        public JalneNia.CommonClasses.Passenger Passenger { get; set; }
+        #endregion
+    }
+}

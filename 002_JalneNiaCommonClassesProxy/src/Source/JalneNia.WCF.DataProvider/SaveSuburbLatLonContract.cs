@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Security.Cryptography;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class SaveSuburbLatLonContract : SLib.WCF.DataProvider.DataExchangeContract
+    {
+        #region nested types
+        [ProtoBuf.ProtoContract]
+        new public class OutputData : SLib.WCF.DataProvider.OutputDataA
+        {
+        };
+        #endregion
+
+        #region properties
+        [ProtoBuf.ProtoMember(1)]
+        public List<JalneNia.CommonClasses.Suburb> SuburbList { get; set; }
+        #endregion
+    }
+}

@@ -1,0 +1,22 @@
+using System.Runtime.Serialization;
+using System.Security.Cryptography;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class SaveUserRolePermissionListContract : SLib.WCF.DataProvider.DataExchangeContract
+    {
+        #region nested types
+        [ProtoBuf.ProtoContract]
+        new public class OutputData : SLib.WCF.DataProvider.OutputDataA
+        {
+        };
+        #endregion
+
+        #region properties
+        [ProtoBuf.ProtoMember(1)]
+        public JalneNia.CommonClasses.UserRole UserRole { get; set; }
+        #endregion
+    }
+}

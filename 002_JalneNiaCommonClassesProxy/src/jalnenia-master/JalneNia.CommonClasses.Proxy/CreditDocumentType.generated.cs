@@ -1,0 +1,11 @@
+using ProtoBuf;
+
+namespace JalneNia.CommonClasses
+{
+	[ProtoContract]
+	public class CreditDocumentType : BaseClass
+	{
+		
+		
+	}
+}

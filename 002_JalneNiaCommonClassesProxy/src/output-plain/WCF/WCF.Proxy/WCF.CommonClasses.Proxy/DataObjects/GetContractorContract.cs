@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using ProtoBuf;
+using System.Runtime.Serialization;
+using SLib.WCF.DataProvider;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class GetContractorContract : DataExchangeContract
+    {
+        [ProtoMember(1)]
+        public long? ContractorId { get; set; }
+
+        #region Output Class
+
+        [ProtoContract]
+        public class OutputData : OutputDataA
+        {
+            [ProtoMember(1)]
+            public List<Contractor> ContractorList { get; set; }
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using ProtoBuf;
+using SLib.WCF.DataProvider;
+using JalneNia.CommonClasses;
+
+namespace JalneNia.WCF.DataProvider
+{
+    [DataContract]
+    public class GetContractorInvoicingDataContract : DataExchangeContract
+    {
+        #region Input Properties
+
+        [ProtoMember(1)]
+        public long PortId { get; set; }
+
+        [ProtoMember(2)]
+        public DateTime DateFrom { get; set; }
+
+        [ProtoMember(3)]
+        public DateTime DateTo { get; set; }
+
+        #endregion Input Properties
+
+        #region Output Class
+
+        [ProtoContract]
+        public class OutputData : OutputDataA
+        {
+            [ProtoMember(1)]
+            public List<ContractorInvoice> InvoiceList { get; set; }
+        }
+
+        #endregion
+    }
+}
