@@ -3,11 +3,8 @@ using System.Collections.Generic;
 
 using SLib.WCF.DataProvider;
 using System.Linq;
-using JalneNia.ClientWCFProxy;
 using JalneNia.CommonClasses;
-using JalneNia.ProviderDB;
 using JalneNia.WCF.DataProvider;
-using JalneNia.WCF.DataProvider.Client;
 using SLib.ProtoTools;
 using SLib.Logger;
 using System.Data;

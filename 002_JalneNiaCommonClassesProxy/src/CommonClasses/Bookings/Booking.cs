@@ -978,7 +978,7 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                return BookingPointList.FirstOrDefault(bp => bp.RefBookingPointType.GetValueOrDefault() == (long)BookingPointTypeEnum.Start);
+                return BookingPointList.FirstOrDefault(bp => bp.RefBookingPointType.GetValueOrDefault() == (long)BookingPointTypeEnum.Pickup);
             }
         }
 
@@ -986,7 +986,7 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                return BookingPointList.FirstOrDefault(bp => bp.RefBookingPointType.GetValueOrDefault() == (long)BookingPointTypeEnum.End);
+                return BookingPointList.FirstOrDefault(bp => bp.RefBookingPointType.GetValueOrDefault() == (long)BookingPointTypeEnum.Drop);
             }
         }
 
@@ -1356,7 +1356,7 @@ namespace JalneNia.CommonClasses
             if (this.BookingDate < DateTime.Now.Date.AddDays(-1) || this.BookingDate > DateTime.Now.Date.AddDays(1))
                 return new Tuple<bool, string>(false, "Cannot dispatch future dated job.");
 
-            if (this.RefBookingStatus != (long)BookingStatusEnum.Confirmed && this.RefBookingStatus != (long)BookingStatusEnum.Requested)
+            if (this.RefBookingStatus != (long)BookingStatusEnum.Queued && this.RefBookingStatus != (long)BookingStatusEnum.Sent)
                 return new Tuple<bool, string>(false, "Booking must be in \"Queued\" or \"Sent\" status.");
 
             return new Tuple<bool, string>(true, string.Empty);
@@ -1364,7 +1364,7 @@ namespace JalneNia.CommonClasses
 
         public string GetGroupingInfo()
         {
-            if (this.RefBookingType == (long)BookingTypeEnum.Excess)
+            if (this.RefBookingType == (long)BookingTypeEnum.E)
             {
                 return String.Format("This booking is a Excess booking for Booking# {0}.", this.GroupNumber);
             }
@@ -1437,7 +1437,7 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                if (this.RefExcessBooking.HasValue || RefBookingType == (long)BookingTypeEnum.Excess)
+                if (this.RefExcessBooking.HasValue || RefBookingType == (long)BookingTypeEnum.E)
                     return true;
                 return false;
             }

@@ -4,7 +4,6 @@ using SLib.Logger;
 using SLib.WCF.DataProvider;
 using JalneNia.CommonClasses;
 using JalneNia.WCF.DataProvider;
-using JalneNia.WCF.DataProvider.Host;
 
 namespace JalneNia.DataProvider
 {

@@ -1,0 +1,71 @@
+// Stands in for the maker's SLib library (not served by any registry): the list types the project's files call.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SLib
+{
+	/// <summary>An object known by its id and code.</summary>
+	public interface IIdCode
+	{
+		long? Id { get; }
+		string Code { get; }
+	}
+
+	/// <summary>An object that a list view can mark as selected.</summary>
+	public interface IIsSelected
+	{
+		bool IsSelected { get; set; }
+	}
+
+	/// <summary>A list of objects known by id, seen without its element type.</summary>
+	public interface ITDList : IList
+	{
+		/// <summary>Puts item in the place of the element with the same id; false when no element has that id.</summary>
+		bool ReplaceById(IIdCode item);
+	}
+
+	public abstract class ATDList<T> : List<T>, ITDList
+	{
+		protected ATDList()
+		{
+		}
+
+		protected ATDList(IEnumerable<T> collection) : base(collection ?? Enumerable.Empty<T>())
+		{
+		}
+
+		public bool ReplaceById(IIdCode item)
+		{
+			int index = FindIndex(element => element is IIdCode idCode && idCode.Id == item.Id);
+			if (index < 0)
+				return false;
+			this[index] = (T)item;
+			return true;
+		}
+	}
+
+	public class TDList<T> : ATDList<T>
+	{
+		public TDList()
+		{
+		}
+
+		public TDList(IEnumerable<T> collection) : base(collection)
+		{
+		}
+
+		/// <summary>The element with that id, or the default when the id is null or not in the list.</summary>
+		public T GetById(long? id)
+		{
+			if (id == null)
+				return default(T);
+			return this.FirstOrDefault(item => item is IIdCode idCode && idCode.Id == id);
+		}
+
+		public T FindById(long? id)
+		{
+			return GetById(id);
+		}
+	}
+}
