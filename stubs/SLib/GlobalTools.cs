@@ -4,10 +4,18 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 
-namespace SLib.Global
+namespace SLib
 {
 	public static class GlobalTools
 	{
+		/// <summary>The values joined and enclosed by the delimiter ("~1~2~3~"), the form that GetInt64Array reads; empty for no values.</summary>
+		public static string GetDelimitedList<T>(IEnumerable<T> values, string delimiter)
+		{
+			if (values == null || !values.Any())
+				return string.Empty;
+			return delimiter + string.Join(delimiter, values) + delimiter;
+		}
+
 		/// <summary>The numbers in a delimited text such as "~1~2~3~"; parts that are not numbers are passed over.</summary>
 		public static long[] GetInt64Array(string delimitedIds, char delimiter)
 		{

@@ -17,4 +17,4 @@ namespace SLib.ProtoTools.Standard { internal static class NamespaceMarker { } }
 namespace SLib.Extensions { internal static class NamespaceMarker { } }
 namespace SLib.Collections.Extensions { internal static class NamespaceMarker { } }
 namespace SLib.Miscellaneous { internal static class NamespaceMarker { } }
-namespace SLib.Security { internal static class NamespaceMarker { } }
+namespace SLib.Global { internal static class NamespaceMarker { } }

@@ -21,7 +21,7 @@ namespace JalneNia.DataProvider
             {
                 PortId = SessionParameters.PortId.Value,
             };
-            return base.GetDataFromDataProvider<GetContractorMaintenanceDataContract.OutputData>(dataProviderData);
+            return this.GetDataFromDataProvider<GetContractorMaintenanceDataContract.OutputData>(dataProviderData);
         }
 
         public List<Contractor> GetContractorList(long? contractorId, bool loadChildCollections, Port Port)
@@ -34,7 +34,7 @@ namespace JalneNia.DataProvider
                 PortId = Port.Id.Value
             };
 
-            GetContractorDataContract.OutputData outputData = base.GetDataFromDataProvider<GetContractorDataContract.OutputData>(dataProviderData);
+            GetContractorDataContract.OutputData outputData = this.GetDataFromDataProvider<GetContractorDataContract.OutputData>(dataProviderData);
             CommonCacheHelper.FillReferences(outputData.ContractorList);
 
             if (outputData.ContractorList == null)
@@ -58,7 +58,7 @@ namespace JalneNia.DataProvider
         {
             SaveContractorContract dataProviderData = new SaveContractorContract { Contractor = contractor };
 
-            var outputData = base.GetDataFromDataProvider<SaveContractorContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<SaveContractorContract.OutputData>(dataProviderData);
 
             contractor.Id = outputData.ContractorId;
             CommonCacheHelper.FillReferences(contractor);
@@ -72,7 +72,7 @@ namespace JalneNia.DataProvider
                 PortId = portId,
                 StartWith = startWith
             };
-            return base.GetDataFromDataProvider<GetGetVehicleByCodeContract.OutputData>(dataProviderData).VehicleList;
+            return this.GetDataFromDataProvider<GetGetVehicleByCodeContract.OutputData>(dataProviderData).VehicleList;
 
         }
 
@@ -84,7 +84,7 @@ namespace JalneNia.DataProvider
                 ContractorStandardDeductionId = contractorStandardDeductionId,
                 ContractorId = contractorId,
             };
-            var outputData = base.GetDataFromDataProvider<GetContractorStandardDeductionContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<GetContractorStandardDeductionContract.OutputData>(dataProviderData);
 
             foreach (ContractorStandardDeduction CSD in outputData.ContractorStandardDeductionList)
             {
@@ -100,7 +100,7 @@ namespace JalneNia.DataProvider
         {
             SaveContractorStandardDeductionContract dataProviderData = new SaveContractorStandardDeductionContract { ContractorStandardDeduction = contractorStandardDeduction };
 
-            var outputData = base.GetDataFromDataProvider<SaveContractorStandardDeductionContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<SaveContractorStandardDeductionContract.OutputData>(dataProviderData);
 
             contractorStandardDeduction.Id = outputData.ContractorStandardDeductionId;
 
@@ -114,7 +114,7 @@ namespace JalneNia.DataProvider
             {
                 ContractorId = contractorId,
             };
-            return base.GetDataFromDataProvider<GetContractorStandardPaymentAndDeductionContract.OutputData>(dataProviderData);
+            return this.GetDataFromDataProvider<GetContractorStandardPaymentAndDeductionContract.OutputData>(dataProviderData);
         }
 
         public GetContractorStandardPaymentContract.OutputData
@@ -125,7 +125,7 @@ namespace JalneNia.DataProvider
                 ContractorStandardPaymentId = contractorStandardPaymentId,
                 ContractorId = contractorId,
             };
-            return base.GetDataFromDataProvider<GetContractorStandardPaymentContract.OutputData>(dataProviderData);
+            return this.GetDataFromDataProvider<GetContractorStandardPaymentContract.OutputData>(dataProviderData);
         }
 
 
@@ -134,7 +134,7 @@ namespace JalneNia.DataProvider
 
             SaveContractorStandardPaymentContract dataProviderData = new SaveContractorStandardPaymentContract { ContractorStandardPayment = contractorStandardPayment };
 
-            var outputData = base.GetDataFromDataProvider<SaveContractorStandardPaymentContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<SaveContractorStandardPaymentContract.OutputData>(dataProviderData);
 
             contractorStandardPayment.Id = outputData.ContractorStandardPaymentId;
 
@@ -146,7 +146,7 @@ namespace JalneNia.DataProvider
             {
                 DiscountId = discountId,
             };
-            return base.GetDataFromDataProvider<GetDiscountContract.OutputData>(dataProviderData);
+            return this.GetDataFromDataProvider<GetDiscountContract.OutputData>(dataProviderData);
         }
 
         public void SaveDiscount(Discount discount)
@@ -154,7 +154,7 @@ namespace JalneNia.DataProvider
 
             SaveDiscountContract dataProviderData = new SaveDiscountContract { Discount = discount };
 
-            var outputData = base.GetDataFromDataProvider<SaveDiscountContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<SaveDiscountContract.OutputData>(dataProviderData);
 
             discount.Id = outputData.DiscountId;
             discount.CreatedOn = outputData.CreatedOn;
@@ -178,7 +178,7 @@ namespace JalneNia.DataProvider
                 BookingDateEnd = bookingDateEnd
             };
 
-            var outputData = base.GetDataFromDataProvider<GetDispatchDataContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<GetDispatchDataContract.OutputData>(dataProviderData);
             CommonCacheHelper.FillReferences(outputData.BookingList);
             CommonCacheHelper.FillReferences(outputData.ChauffeurList);
             CommonCacheHelper.FillReferences(outputData.MessageList);
@@ -196,7 +196,7 @@ namespace JalneNia.DataProvider
                 BookingIds = GlobalTools.GetDelimitedList(bookingIdList.ToArray(), "~")
             };
 
-            var outputData = base.GetDataFromDataProvider<GetDispatchBookingDataContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<GetDispatchBookingDataContract.OutputData>(dataProviderData);
             CommonCacheHelper.FillReferences(outputData.BookingList);
             return outputData;
         }
@@ -210,7 +210,7 @@ namespace JalneNia.DataProvider
                 BookingDate = bookingDate,
             };
 
-            var outputData = base.GetDataFromDataProvider<GetDispatchBookingListDataContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<GetDispatchBookingListDataContract.OutputData>(dataProviderData);
             CommonCacheHelper.FillReferences(outputData.BookingList);
             return outputData;
         }
@@ -222,7 +222,7 @@ namespace JalneNia.DataProvider
                 BookingId = bookingId,
             };
 
-            return base.GetDataFromDataProvider<GetDispatchBookingInfoDataContract.OutputData>(dataProviderData);
+            return this.GetDataFromDataProvider<GetDispatchBookingInfoDataContract.OutputData>(dataProviderData);
         }
 
         public GetStudentFacilityDataContract.OutputData GetStudentFacilityData(
@@ -237,7 +237,7 @@ namespace JalneNia.DataProvider
                 BookingPointType = bookingPointType,
                 RefClient = refClient,
             };
-            var result = base.GetDataFromDataProvider<GetStudentFacilityDataContract.OutputData>(dataProviderData);
+            var result = this.GetDataFromDataProvider<GetStudentFacilityDataContract.OutputData>(dataProviderData);
 
             if (result.FacilityList != null)
             {
@@ -266,7 +266,7 @@ namespace JalneNia.DataProvider
                 BookingPointType = bookingPointType,
                 RefClient = refClient,
             };
-            var result = base.GetDataFromDataProvider<GetCrewPortalFacilityDataContract.OutputData>(dataProviderData);
+            var result = this.GetDataFromDataProvider<GetCrewPortalFacilityDataContract.OutputData>(dataProviderData);
 
             if (result.FacilityList != null)
             {
@@ -285,7 +285,7 @@ namespace JalneNia.DataProvider
             {
                 PortId = portId,
             };
-            var result = base.GetDataFromDataProvider<GetFacilityMaintenanceDataContract.OutputData>(dataProviderData);
+            var result = this.GetDataFromDataProvider<GetFacilityMaintenanceDataContract.OutputData>(dataProviderData);
 
             if (result.FacilityList != null)
             {
@@ -314,7 +314,7 @@ namespace JalneNia.DataProvider
                 FacilityId = facilityId,
                 LoadListTypes = loadListTypes,
             };
-            var result = base.GetDataFromDataProvider<GetFacilityDataContract.OutputData>(dataProviderData);
+            var result = this.GetDataFromDataProvider<GetFacilityDataContract.OutputData>(dataProviderData);
             if (result.FacilityList != null)
             {
                 CommonCacheHelper.FillReferences(result.FacilityList);
@@ -355,7 +355,7 @@ namespace JalneNia.DataProvider
                 FacilityParkingList = facility.FacilityParkingList
             };
 
-            var outputData = base.GetDataFromDataProvider<SaveFacilityContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<SaveFacilityContract.OutputData>(dataProviderData);
 
             facility.Id = outputData.FacilityId;
             CommonCacheHelper.FillReferences(facility);
@@ -368,7 +368,7 @@ namespace JalneNia.DataProvider
             {
                 PortId = portId,
             };
-            var result = base.GetDataFromDataProvider<GetFacilityMaintenanceDataContract.OutputData>(dataProviderData);
+            var result = this.GetDataFromDataProvider<GetFacilityMaintenanceDataContract.OutputData>(dataProviderData);
 
             if (result.FacilityList != null)
             {
@@ -392,7 +392,7 @@ namespace JalneNia.DataProvider
         public List<Flight> GetFlightList()
         {
             GetFlightListDataContract dataProviderData = new GetFlightListDataContract();
-            GetFlightListDataContract.OutputData outputData = base.GetDataFromDataProvider<GetFlightListDataContract.OutputData>(dataProviderData);
+            GetFlightListDataContract.OutputData outputData = this.GetDataFromDataProvider<GetFlightListDataContract.OutputData>(dataProviderData);
             CommonCacheHelper.FillReferences(outputData.FlightList);
             return outputData.FlightList;
         }
@@ -400,13 +400,13 @@ namespace JalneNia.DataProvider
         public List<Mapping> GetMappingList()
         {
             GetMappingListDataContract dataProviderData = new GetMappingListDataContract();
-            return base.GetDataFromDataProvider<GetMappingListDataContract.OutputData>(dataProviderData).MappingList;
+            return this.GetDataFromDataProvider<GetMappingListDataContract.OutputData>(dataProviderData).MappingList;
         }
 
         public List<Port> GetPortList()
         {
             GetPortListDataContract dataProviderData = new GetPortListDataContract();
-            GetPortListDataContract.OutputData outputData = base.GetDataFromDataProvider<GetPortListDataContract.OutputData>(dataProviderData);
+            GetPortListDataContract.OutputData outputData = this.GetDataFromDataProvider<GetPortListDataContract.OutputData>(dataProviderData);
             CommonCacheHelper.FillReferences(outputData.PortList);
             return outputData.PortList;
         }
@@ -414,7 +414,7 @@ namespace JalneNia.DataProvider
         public List<Airline> GetAirlineList()
         {
             GetAirlineListDataContract dataProviderData = new GetAirlineListDataContract();
-            return base.GetDataFromDataProvider<GetAirlineListDataContract.OutputData>(dataProviderData).AirlineList;
+            return this.GetDataFromDataProvider<GetAirlineListDataContract.OutputData>(dataProviderData).AirlineList;
         }
 
         #region helper methods
@@ -452,7 +452,7 @@ namespace JalneNia.DataProvider
                 AccountNumber = accountNumber
             };
 
-            var outputData = base.GetDataFromDataProvider<GetInvoiceAdjustmentDataContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<GetInvoiceAdjustmentDataContract.OutputData>(dataProviderData);
             CommonCacheHelper.FillReferences(outputData.InvoiceList);
             return outputData;
         }
@@ -465,7 +465,7 @@ namespace JalneNia.DataProvider
                 InvoiceAdjustment = invoiceAdjustment
             };
 
-            var outputData = base.GetDataFromDataProvider<SaveInvoiceAdjustmentContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<SaveInvoiceAdjustmentContract.OutputData>(dataProviderData);
             invoiceAdjustment.Id = outputData.InvoiceAdjustmentId;
             invoiceAdjustment.AdjustmentNumber = outputData.InvoiceAdjustmentNumber;
 
@@ -474,7 +474,7 @@ namespace JalneNia.DataProvider
         public GetMessangerSettingsContract.OutputData GetMessengerSettings()
         {
             GetMessangerSettingsContract dataProviderData = new GetMessangerSettingsContract();
-            return base.GetDataFromDataProvider<GetMessangerSettingsContract.OutputData>(dataProviderData);
+            return this.GetDataFromDataProvider<GetMessangerSettingsContract.OutputData>(dataProviderData);
         }
 
         public void SavePassword(long passwordOwnerId, string password, Type passwordOwnerType, bool isOnlineBookingPwd = false)
@@ -506,7 +506,7 @@ namespace JalneNia.DataProvider
                 ClientId = clientId
             };
 
-            var outputData = base.GetDataFromDataProvider<GetPassengerByClientContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<GetPassengerByClientContract.OutputData>(dataProviderData);
             CommonCacheHelper.FillReferences(outputData.PassengerList);
             return outputData.PassengerList;
 
@@ -520,7 +520,7 @@ namespace JalneNia.DataProvider
                 ClientId = clientId
             };
 
-            var outputData = base.GetDataFromDataProvider<GetContactDataContract.OutputData>(dataProviderData);
+            var outputData = this.GetDataFromDataProvider<GetContactDataContract.OutputData>(dataProviderData);
             CommonCacheHelper.FillReferences(outputData.ContactList);
             return outputData.ContactList;
         }

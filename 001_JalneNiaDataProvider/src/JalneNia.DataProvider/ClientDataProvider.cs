@@ -35,6 +35,8 @@ namespace JalneNia.DataProvider
 		protected ClientDataProvider(string configFilePath = null)
 			: base(configFilePath)
 		{
+			JalneNiaDataExchangeContractHelper.PrepareForProtobuf();
+			BaseClassHelper.Init();
 			m_CommonCache = CommonCache.GetInstance();
 		}
 

@@ -5,5 +5,7 @@ namespace JalneNia.CommonClasses
     [ProtoContract]
     public class RateWaitingTime : BaseClass
     {
+        [ProtoMember(1)]
+        public long RefRate { get; set; }
     }
 }

@@ -20,6 +20,8 @@ namespace JalneNia.DataProvider
         protected ReportingDataProvider(string configFilePath = null)
             : base(configFilePath)
         {
+            JalneNiaDataExchangeContractHelper.PrepareForProtobuf();
+            BaseClassHelper.Init();
             m_CommonCache = CommonCache.GetInstance();
         }
 

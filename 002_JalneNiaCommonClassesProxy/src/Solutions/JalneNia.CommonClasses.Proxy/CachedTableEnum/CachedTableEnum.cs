@@ -62,5 +62,14 @@ namespace JalneNia.CommonClasses
         BookingPaymentStatus,
         ClientSupportDocumentType,
         MarketSector,
+        Driver,
+        Passenger,
+        Contact,
+        ConditionCharge,
+        TaxiChit,
+        ClientRankingServiceConfig,
+        Client,
+        Vehicle,
+        Chauffeur,
     }
 }

@@ -19,7 +19,7 @@ namespace JalneNia.DataProvider
                 FilterObject = filterObject
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetBulkOffloadConditionChargeContract.OutputData>(contract);
 
             CommonCacheHelper.FillReferences(outputData.OffloadConditionChargeSetList);
             outputData.OffloadConditionChargeList?.ForEach(offloadConditionCharge =>
@@ -56,7 +56,7 @@ namespace JalneNia.DataProvider
                 PortId = portId
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetImportDataOffloadConditionChargeBaseDataContract.OutputData>(contract);
 
             return outputData;
         }
@@ -72,7 +72,7 @@ namespace JalneNia.DataProvider
                 FilterObject = filterObject
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetBulkOffloadZoneRateContract.OutputData>(contract);
 
             CommonCacheHelper.FillReferences(outputData.OffloadZoneRateSetList);
             outputData.OffloadZoneRateList?.ForEach(offloadZoneRate =>
@@ -107,7 +107,7 @@ namespace JalneNia.DataProvider
                 PortId = portId
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetImportDataOffloadZoneRateBaseDataContract.OutputData>(contract);
 
             return outputData;
         }
@@ -124,7 +124,7 @@ namespace JalneNia.DataProvider
                 FilterObject = filterObject
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetBulkPersonChargeRateContract.OutputData>(contract);
 
             CommonCacheHelper.FillReferences(outputData.PersonChargeSetList);
             outputData.PersonChargeRateList?.ForEach(personChargeRate =>
@@ -158,7 +158,7 @@ namespace JalneNia.DataProvider
                 PortId = portId
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetImportDataPersonChargeRateBaseDataContract.OutputData>(contract);
 
             return outputData;
         }
@@ -174,7 +174,7 @@ namespace JalneNia.DataProvider
                 FilterObject = filterObject
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetBulkRateContract.OutputData>(contract);
 
             CommonCacheHelper.FillReferences(outputData.RateSetList);
             outputData.RateList?.ForEach(rate =>
@@ -208,7 +208,7 @@ namespace JalneNia.DataProvider
                 PortId = portId
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetImportDataRateBaseDataContract.OutputData>(contract);
 
             return outputData;
         }
@@ -224,7 +224,7 @@ namespace JalneNia.DataProvider
                 FilterObject = filterObject
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetBulkZoneRateContract.OutputData>(contract);
 
             CommonCacheHelper.FillReferences(outputData.ZoneRateSetList);
             outputData.ZoneRateList?.ForEach(zoneRate =>
@@ -259,7 +259,7 @@ namespace JalneNia.DataProvider
                 PortId = portId
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetImportDataZoneRateBaseDataContract.OutputData>(contract);
 
             return outputData;
         }
@@ -275,7 +275,7 @@ namespace JalneNia.DataProvider
                 OffloadRateKeyId = offloadRateKeyId
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetOffloadRateKeyContract.OutputData>(contract);
 
             return outputData;
         }
@@ -287,7 +287,7 @@ namespace JalneNia.DataProvider
                 OffloadRateKey = offloadRateKey
             };
 
-            var outData = GetDataFromDataProvider(contract);
+            var outData = GetDataFromDataProvider<SaveOffloadRateKeyContract.OutputData>(contract);
 
             offloadRateKey.Id = outData.OffloadRateKeyId;
         }
@@ -303,7 +303,7 @@ namespace JalneNia.DataProvider
                 OffloadRateKeyId = offloadRateKeyId
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetOffloadRateSetContract.OutputData>(contract);
 
             return outputData.OffloadRateSetList;
         }
@@ -315,7 +315,7 @@ namespace JalneNia.DataProvider
                 OffloadRateSet = offloadRateSet
             };
 
-            var outData = GetDataFromDataProvider(contract);
+            var outData = GetDataFromDataProvider<SaveOffloadRateSetContract.OutputData>(contract);
 
             offloadRateSet.Id = outData.OffloadRateSetId;
         }
@@ -332,7 +332,7 @@ namespace JalneNia.DataProvider
                 IsLoadOffloadRateIncrease = isLoadOffloadRateIncrease
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetOffloadRateContract.OutputData>(contract);
             if (outputData.OffloadRateList != null)
             {
                 CommonCacheHelper.FillReferences(outputData.OffloadRateList);
@@ -352,7 +352,7 @@ namespace JalneNia.DataProvider
                 OffloadRateIncreaseList = offloadRate.OffloadRateIncreaseList
             };
 
-            var outData = GetDataFromDataProvider(contract);
+            var outData = GetDataFromDataProvider<SaveOffloadRateContract.OutputData>(contract);
 
             offloadRate.Id = outData.OffloadRateId;
         }
@@ -368,7 +368,7 @@ namespace JalneNia.DataProvider
                 OffloadRateId = OffloadRateID
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetOffloadRateIncreaseContract.OutputData>(contract);
 
             return outputData.OffloadRateIncreaseList;
         }
@@ -389,7 +389,7 @@ namespace JalneNia.DataProvider
                     RefClient = RefClient
                 };
 
-                var outputData = GetDataFromDataProvider(contract);
+                var outputData = GetDataFromDataProvider<GetCrewBookingDataContract.OutputData>(contract);
                 CommonCacheHelper.FillReferences(outputData.BookingList);
                 return outputData.BookingList;
             }
@@ -410,7 +410,7 @@ namespace JalneNia.DataProvider
                 RefClient = RefClient,
                 RefPort = RefPort
             };
-            var OutData = GetDataFromDataProvider(Contract);
+            var OutData = GetDataFromDataProvider<GetDravovexCrewVehicleListDataContract.OutputData>(Contract);
             return OutData.vehicleList;
         }
         #endregion
@@ -423,7 +423,7 @@ namespace JalneNia.DataProvider
             {
                 AttachedDocument = attachedDocument
             };
-            var outData = GetDataFromDataProvider(contract);
+            var outData = GetDataFromDataProvider<SaveAttachedDocumentContract.OutputData>(contract);
             attachedDocument.Id = outData.AttachedDocumentId;
             attachedDocument.Filename = outData.NewFileName;
             return attachedDocument;
@@ -437,7 +437,7 @@ namespace JalneNia.DataProvider
                 VehicleId = vehicleId,
                 ChaffeurId = chaffeurId
             };
-            var OutData = GetDataFromDataProvider(Contract);
+            var OutData = GetDataFromDataProvider<GetAttachedDocumentDataContract.OutputData>(Contract);
             return OutData.AttachedDocumentList;
         }
         #endregion
@@ -451,7 +451,7 @@ namespace JalneNia.DataProvider
                 RateId = rateID
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetRateIncreaseContract.OutputData>(contract);
 
             return outputData.RateIncreaseList;
         }
@@ -466,7 +466,7 @@ namespace JalneNia.DataProvider
                 ClientId = clientId,
                 PortId = null
             };
-            return GetDataFromDataProvider(contract);
+            return GetDataFromDataProvider<GetOverrideVehicleTypeRateEditDataContract.OutputData>(contract);
         }
 
         public OverrideVehicleTypeRate SaveOverrideVehicleTypeRate(OverrideVehicleTypeRate overrideVehicleTypeRate)
@@ -476,7 +476,7 @@ namespace JalneNia.DataProvider
             {
                 OverrideVehicleTypeRate = overrideVehicleTypeRate
             };
-            var outData = GetDataFromDataProvider(contract);
+            var outData = GetDataFromDataProvider<SaveOverrideVehicleTypeRateContract.OutputData>(contract);
 
             overrideVehicleTypeRate.Id = outData.OverrideVehicleTypeRateId;
             return overrideVehicleTypeRate;
@@ -490,7 +490,7 @@ namespace JalneNia.DataProvider
                 RefClient = refclient
             };
 
-            var outputData = GetDataFromDataProvider(contract);
+            var outputData = GetDataFromDataProvider<GetOverrideVehicleTypeRateContract.OutputData>(contract);
 
             if (outputData.OverrideVehicleTypeRateList != null && outputData.OverrideVehicleTypeRateList.Count > 0)
             {
@@ -513,7 +513,7 @@ namespace JalneNia.DataProvider
                 ResponseId = responseId
             };
 
-            var repCreditCardRefund = GetDataFromDataProvider(contract).RepCreditCardRefund;
+            var repCreditCardRefund = GetDataFromDataProvider<GetBookingRefundReportDataContract.OutputData>(contract).RepCreditCardRefund;
 
             //Fill cached data other referntial properties
             CommonCacheHelper.FillReferences(repCreditCardRefund);
@@ -529,7 +529,7 @@ namespace JalneNia.DataProvider
                 PortIds = portIds
             };
 
-            var outdata = GetDataFromDataProvider(contract);
+            var outdata = GetDataFromDataProvider<GetMessageCenterDataContract.OutputData>(contract);
 
             CommonCacheHelper.FillReferences(outdata.ChauffeurList);
             CommonCacheHelper.FillReferences(outdata.MessageList);
@@ -547,7 +547,7 @@ namespace JalneNia.DataProvider
                 CashReceiptIds = cashReceiptIds
             };
 
-            var outdata = GetDataFromDataProvider(contract);
+            var outdata = GetDataFromDataProvider<UpdateInternalReconciliationContract.OutputData>(contract);
 
             return outdata.IsSuccessful;
         }
@@ -564,7 +564,7 @@ namespace JalneNia.DataProvider
                 RefClient = clientId
             };
 
-            var outData = GetDataFromDataProvider(contract);
+            var outData = GetDataFromDataProvider<GetChauffeurSundryExclusionDataContract.OutputData>(contract);
 
             if (outData.ChauffeurSundryExclusionList == null)
             {
@@ -584,7 +584,7 @@ namespace JalneNia.DataProvider
                 {
                     ChauffeurSundryExclusion = ChauffeurSundryExclusion
                 };
-                var outData = GetDataFromDataProvider(contract);
+                var outData = GetDataFromDataProvider<SaveChauffeurSundryExclusionContract.OutputData>(contract);
                 ChauffeurSundryExclusion.Id = outData.ChauffeurSundryExclusionId;
             }
             return ChauffeurSundryExclusionList.All(obj => obj.Id != null);
