@@ -1,5 +1,12 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
 using JalneNia.CommonClasses;
 using JalneNia.DataProvider;
+using JalneNia.StandIn;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace JalneNia.Tests
 {
@@ -17,5 +24,35 @@ namespace JalneNia.Tests
 		}
 
 		public override SessionParameters SessionParameters { get; set; }
+	}
+
+	/// <summary>The stand-in data service on a free port of this machine, and a provider connected to it; the common cache starts empty.</summary>
+	public sealed class StandInService : IDisposable
+	{
+		public DataServiceHost Host { get; }
+		public TestClientDataProvider Provider { get; }
+
+		public StandInService()
+		{
+			CommonCache.KillInstance();
+			Host = new DataServiceHost($"http://127.0.0.1:{FreePort()}/DataService/");
+			Provider = new TestClientDataProvider(Host.Address);
+		}
+
+		public static int FreePort()
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+			listener.Stop();
+			return port;
+		}
+
+		public void Dispose()
+		{
+			Provider.Dispose();
+			Host.Dispose();
+			CommonCache.KillInstance();
+		}
 	}
 }

@@ -1,0 +1,301 @@
+// Stands in for the company's data service: executes any contract by its own shape, against the DataStore.
+// Saves (Save, Update, Insert, Add, Set, ...) upsert the objects the contract carries and hand back their ids;
+// deletes (Delete, Remove, Purge) remove and Cancel/Reverse mark them inactive; every list or single-object output
+// is filled with the stored rows of its element type that match the contract's scalar inputs.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using JalneNia.CommonClasses;
+using JalneNia.WCF.DataProvider;
+using SLib.WCF.DataProvider;
+
+namespace JalneNia.StandIn
+{
+	public sealed class ContractExecutor
+	{
+		private static readonly string[] WriteVerbs = { "Save", "Update", "Insert", "Add", "Set", "Generate", "Import", "Create", "Copy", "Allocate", "Change", "Lock", "Unlock", "Send", "Verify", "Apply", "Clear", "Process" };
+		private static readonly string[] DeleteVerbs = { "Delete", "Remove", "Purge" };
+		private static readonly string[] MarkVerbs = { "Cancel", "Reverse" };
+
+		private readonly DataStore m_Store;
+
+		public ContractExecutor(DataStore store)
+		{
+			m_Store = store;
+		}
+
+		/// <summary>The last contract executed, as it arrived.</summary>
+		public DataExchangeContract LastContract { get; private set; }
+
+		public void Execute(DataExchangeContract contract)
+		{
+			LastContract = contract;
+			Type contractType = contract.GetType();
+			Type outputType = contractType.GetNestedType("OutputData");
+			OutputDataA output = outputType == null || outputType.IsAbstract ? null : (OutputDataA)Activator.CreateInstance(outputType);
+
+			if (contract is GetCommonCacheContract cacheContract)
+			{
+				((GetCommonCacheContract.OutputData)output).CacheList = cacheContract.TableList
+					.ToDictionary(table => table, table => m_Store.Rows(CachedElementType(table)).Cast<BaseClass>().ToList());
+			}
+			else if (contract is ReloadCommonCacheObjectContract reloadContract)
+			{
+				((ReloadCommonCacheObjectContract.OutputData)output).Object = m_Store.Rows(CachedElementType(reloadContract.Table))
+					.Cast<BaseClass>().FirstOrDefault(row => row.Id == reloadContract.ObjectId);
+			}
+			else
+			{
+				ExecuteByShape(contract, output);
+			}
+			contract.OutputData = output;
+		}
+
+		/// <summary>The element type of CommonCache's list for the table, found as CommonCache finds it (by the list's element type name).</summary>
+		public static Type CachedElementType(CachedTableEnum table)
+		{
+			return typeof(CommonCache).GetProperties()
+				.Select(p => p.PropertyType.GetGenericArguments())
+				.Where(arguments => arguments.Length > 0 && arguments[0].Name.Equals(table.ToString()))
+				.Select(arguments => arguments[0])
+				.FirstOrDefault()
+				?? throw new NotImplementedException($"List for '{table}' is not exists.");
+		}
+
+		private void ExecuteByShape(DataExchangeContract contract, OutputDataA output)
+		{
+			string verb = Regex.Match(contract.GetType().Name, "^[A-Z][a-z]+").Value;
+			List<PropertyInfo> inputs = contract.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+				.Where(p => p.DeclaringType != typeof(DataExchangeContract) && p.CanRead && p.GetIndexParameters().Length == 0)
+				.ToList();
+			Dictionary<string, object> scalars = inputs.Where(p => IsScalar(p.PropertyType))
+				.Select(p => new { p.Name, Value = p.GetValue(contract) })
+				.Where(input => IsGiven(input.Value))
+				.ToDictionary(input => input.Name, input => input.Value);
+
+			var touched = new List<object>();
+			bool writes = WriteVerbs.Contains(verb), deletes = DeleteVerbs.Contains(verb), marks = MarkVerbs.Contains(verb);
+			if (writes || deletes || marks)
+			{
+				List<PropertyInfo> objectInputs = inputs.Where(p => DataStore.IsStorable(p.PropertyType) || DataStore.IsStorable(ElementType(p.PropertyType))).ToList();
+				List<object> carried = objectInputs.SelectMany(p => Objects(p.GetValue(contract))).ToList();
+				if (objectInputs.Count > 0 && carried.Count == 0 && writes)
+					throw new NullReferenceException("Object reference not set to an instance of an object.");
+				if (carried.Count == 0)
+					carried = RowsNamedByIds(scalars);
+
+				foreach (object row in carried)
+				{
+					if (writes)
+					{
+						if (objectInputs.Count == 0)
+							SetScalars(row, scalars);
+						else if (verb == "Update" && DataStore.GetId(row) > 0 && !m_Store.Exists(row))
+							throw new AnticipatedException($"{row.GetType().Name} {DataStore.GetId(row)} does not exist.");
+						m_Store.Upsert(row);
+					}
+					else if (deletes || !(row is BaseClass))
+					{
+						if (!m_Store.Rows(row.GetType()).Any(stored => stored.GetType() == row.GetType() && DataStore.GetId(stored) == DataStore.GetId(row)))
+							throw new AnticipatedException($"{row.GetType().Name} {DataStore.GetId(row)} does not exist.");
+						m_Store.Rows(row.GetType()).Where(stored => stored.GetType() == row.GetType() && DataStore.GetId(stored) == DataStore.GetId(row)).ToList().ForEach(stored => m_Store.Remove(stored));
+					}
+					else
+					{
+						((BaseClass)row).IsActive = false;
+						m_Store.Upsert(row);
+					}
+					touched.Add(row);
+				}
+				if ((deletes || marks) && touched.Count == 0 && scalars.Keys.Any(name => name.EndsWith("Id", StringComparison.OrdinalIgnoreCase)))
+					throw new AnticipatedException("Nothing to " + verb.ToLower() + ": no row has the id given.");
+			}
+
+			if (output != null)
+				FillOutput(output, scalars, touched, writes || deletes || marks);
+		}
+
+		/// <summary>Stored rows named by id inputs: XId names the row of type X (or of a type whose name ends with X) with that id.</summary>
+		private List<object> RowsNamedByIds(Dictionary<string, object> scalars)
+		{
+			var rows = new List<object>();
+			foreach (var input in scalars.Where(s => s.Key.Length > 2 && s.Key.EndsWith("Id", StringComparison.OrdinalIgnoreCase)))
+			{
+				string typeName = input.Key.Substring(0, input.Key.Length - 2);
+				long id = Convert.ToInt64(input.Value);
+				rows.AddRange(m_Store.AllRows().Where(row => TypeNames(row.GetType()).Any(name => name.Equals(typeName, StringComparison.OrdinalIgnoreCase)) && DataStore.GetId(row) == id));
+			}
+			return rows.Distinct().ToList();
+		}
+
+		/// <summary>Sets on the row the scalar inputs that have a counterpart there (other than the id that named it).</summary>
+		private static void SetScalars(object row, Dictionary<string, object> scalars)
+		{
+			foreach (var input in scalars)
+			{
+				PropertyInfo property = Counterpart(row.GetType(), input.Key);
+				if (property == null || property.Name == "Id" || !property.CanWrite)
+					continue;
+				Type target = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+				object value = input.Value;
+				if (target.IsEnum)
+					value = Enum.ToObject(target, Convert.ToInt64(value));
+				else if (value.GetType() != target && value is IConvertible)
+					value = Convert.ChangeType(value, target);
+				property.SetValue(row, value);
+			}
+		}
+
+		private void FillOutput(OutputDataA output, Dictionary<string, object> scalars, List<object> touched, bool changed)
+		{
+			foreach (PropertyInfo property in output.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanWrite && p.GetIndexParameters().Length == 0))
+			{
+				Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+				if ((type == typeof(long) || type == typeof(int)) && property.Name.EndsWith("Id", StringComparison.OrdinalIgnoreCase))
+				{
+					string typeName = property.Name.Substring(0, property.Name.Length - 2);
+					object row = touched.FirstOrDefault(r => TypeNames(r.GetType()).Any(name => typeName.EndsWith(name, StringComparison.OrdinalIgnoreCase))) ?? touched.FirstOrDefault();
+					if (row != null)
+						property.SetValue(output, Convert.ChangeType(DataStore.GetId(row), type));
+				}
+				else if (type == typeof(int) && changed)
+				{
+					property.SetValue(output, touched.Count);
+				}
+				else if (DataStore.IsStorable(ElementType(property.PropertyType)) && !property.PropertyType.IsAbstract)
+				{
+					property.SetValue(output, MakeList(property.PropertyType, Matching(ElementType(property.PropertyType), scalars)));
+				}
+				else if (DataStore.IsStorable(type) && type != typeof(BaseClass))
+				{
+					property.SetValue(output, Matching(type, scalars).FirstOrDefault());
+				}
+			}
+		}
+
+		/// <summary>The stored rows of the type that match every scalar input having a counterpart on the row.</summary>
+		public List<object> Matching(Type rowType, Dictionary<string, object> scalars)
+		{
+			return m_Store.Rows(rowType).Where(row => scalars.All(input => Matches(row, input.Key, input.Value))).ToList();
+		}
+
+		private static bool Matches(object row, string inputName, object value)
+		{
+			Match range = Regex.Match(inputName, "^(?<bound>From|To)(?<name>.+)$|^(?<name>.+?)(?<bound>From|To|End)$");
+			if (value is DateTime date && range.Success)
+			{
+				PropertyInfo dateProperty = DateCounterpart(row.GetType(), range.Groups["name"].Value);
+				if (dateProperty == null)
+					return true;
+				var rowDate = (DateTime?)dateProperty.GetValue(row);
+				if (rowDate == null)
+					return false;
+				if (range.Groups["bound"].Value == "From")
+					return rowDate >= date;
+				return date.TimeOfDay == TimeSpan.Zero ? rowDate < date.AddDays(1) : rowDate <= date;
+			}
+
+			PropertyInfo property = Counterpart(row.GetType(), inputName);
+			if (property == null)
+				return true;
+			object rowValue = property.GetValue(row);
+			if (rowValue == null)
+				return false;
+			if (value is string text)
+				return text.Equals(rowValue.ToString(), StringComparison.OrdinalIgnoreCase);
+			if (value is bool || value is DateTime)
+				return value.Equals(rowValue);
+			return Convert.ToDecimal(value) == Convert.ToDecimal(rowValue);
+		}
+
+		/// <summary>The row's property that an input stands for: the same name, or for XId the row's RefX, or its Id when the row is an X.</summary>
+		private static PropertyInfo Counterpart(Type rowType, string inputName)
+		{
+			PropertyInfo property = ScalarProperty(rowType, inputName);
+			if (property != null || inputName.Length <= 2 || !inputName.EndsWith("Id", StringComparison.OrdinalIgnoreCase))
+				return property;
+			string name = inputName.Substring(0, inputName.Length - 2);
+			return ScalarProperty(rowType, "Ref" + name)
+				?? (TypeNames(rowType).Any(typeName => typeName.Equals(name, StringComparison.OrdinalIgnoreCase)) ? ScalarProperty(rowType, "Id") : null);
+		}
+
+		private static PropertyInfo DateCounterpart(Type rowType, string name)
+		{
+			List<PropertyInfo> dates = rowType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+				.Where(p => p.PropertyType == typeof(DateTime) || p.PropertyType == typeof(DateTime?))
+				.Where(p => p.Name != "CreatedOn" && p.Name != "UpdatedOn")
+				.ToList();
+			return dates.FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
+				?? dates.FirstOrDefault(p => p.Name.EndsWith(name, StringComparison.OrdinalIgnoreCase));
+		}
+
+		private static PropertyInfo ScalarProperty(Type type, string name)
+		{
+			return type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+				.FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && p.CanRead && p.GetIndexParameters().Length == 0 && IsScalar(p.PropertyType));
+		}
+
+		private static IEnumerable<string> TypeNames(Type type)
+		{
+			for (Type t = type; t != null && t != typeof(BaseClass) && t != typeof(object); t = t.BaseType)
+				yield return t.Name;
+		}
+
+		private static bool IsScalar(Type type)
+		{
+			Type t = Nullable.GetUnderlyingType(type) ?? type;
+			return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime);
+		}
+
+		/// <summary>An input counts when it is set: not null, and for a plain value type not its default.</summary>
+		private static bool IsGiven(object value)
+		{
+			if (value == null)
+				return false;
+			if (value is string text)
+				return text.Length > 0;
+			return !value.GetType().IsValueType || !value.Equals(Activator.CreateInstance(value.GetType()));
+		}
+
+		/// <summary>The element type of a list, TDList or array, else null.</summary>
+		private static Type ElementType(Type type)
+		{
+			if (type == typeof(string))
+				return null;
+			if (type.IsArray)
+				return type.GetElementType();
+			Type enumerable = (type.IsInterface && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IEnumerable<>) ? type : null)
+				?? type.GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>));
+			if (enumerable == null || typeof(IDictionary).IsAssignableFrom(type))
+				return null;
+			return enumerable.GetGenericArguments()[0];
+		}
+
+		private static IEnumerable<object> Objects(object value)
+		{
+			if (value == null)
+				return Enumerable.Empty<object>();
+			if (value is IEnumerable items && !(value is string))
+				return items.Cast<object>().Where(item => item != null);
+			return new[] { value };
+		}
+
+		private static object MakeList(Type listType, List<object> rows)
+		{
+			Type element = ElementType(listType);
+			if (listType.IsArray)
+			{
+				Array array = Array.CreateInstance(element, rows.Count);
+				for (int i = 0; i < rows.Count; i++)
+					array.SetValue(rows[i], i);
+				return array;
+			}
+			var list = (IList)Activator.CreateInstance(listType.IsInterface ? typeof(List<>).MakeGenericType(element) : listType);
+			rows.ForEach(row => list.Add(row));
+			return list;
+		}
+	}
+}
