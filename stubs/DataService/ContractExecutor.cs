@@ -171,7 +171,7 @@ namespace JalneNia.StandIn
 				}
 				else if (DataStore.IsStorable(type) && type != typeof(BaseClass))
 				{
-					property.SetValue(output, Matching(type, scalars).FirstOrDefault());
+					property.SetValue(output, touched.FirstOrDefault(type.IsInstanceOfType) ?? Matching(type, scalars).FirstOrDefault());
 				}
 			}
 		}
