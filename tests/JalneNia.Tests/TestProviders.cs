@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using JalneNia.CommonClasses;
@@ -37,6 +39,15 @@ namespace JalneNia.Tests
 			CommonCache.KillInstance();
 			Host = new DataServiceHost($"http://127.0.0.1:{FreePort()}/DataService/");
 			Provider = new TestClientDataProvider(Host.Address);
+		}
+
+		/// <summary>Stores the reference rows of seed.json and loads every table that the common cache holds, as a program does at start.</summary>
+		public StandInService WithCache()
+		{
+			Host.Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+			Provider.LoadCommonCache(Enum.GetValues<CachedTableEnum>().Where(table =>
+				typeof(CommonCache).GetProperties().Any(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericArguments()[0].Name == table.ToString())));
+			return this;
 		}
 
 		public static int FreePort()

@@ -1,0 +1,84 @@
+using System;
+using System.Linq;
+using JalneNia.CommonClasses;
+using JalneNia.DataProvider;
+using Xunit;
+
+namespace JalneNia.Tests
+{
+	/// <summary>J2: the common cache.</summary>
+	public class CommonCacheTests
+	{
+		[Fact]
+		public void LoadCommonCacheFillsTheCacheAndFillReferencesLinksRefIdsToCachedObjects()
+		{
+			using (var service = new StandInService().WithCache())
+			{
+				CommonCache cache = CommonCache.GetInstance();
+				Assert.Equal(new[] { "SYD", "MEL" }, cache.PortList.Select(p => p.Code));
+
+				service.Provider.SaveUser(new User { Login = "amy", RefHomePort = 3 });
+				Assert.Same(cache.PortList.GetById(3), service.Provider.GetUserList().Single().HomePort);
+
+				CommonCacheHelper.FillReferences(cache.PortList);
+				CommonCacheHelper.FillReferences(cache.RegionList);
+				CommonCacheHelper.FillReferences(cache.UserRoleList);
+				Assert.Same(cache.StateList.GetById(2), cache.PortList.GetById(1).State);
+				Assert.Same(cache.RegionList.GetById(4), cache.PortList.GetById(1).RegionList.Single());
+				Assert.Equal(new long?[] { 21, 22 }, cache.UserRoleList.GetById(31).UserPermissionList.Select(p => p.Id));
+			}
+		}
+
+		[Fact]
+		public void TableAlreadyLoadedIsNotAskedForAgain()
+		{
+			using (var service = new StandInService().WithCache())
+			{
+				service.Host.Store.Upsert(new Port { Id = 9, Code = "BNE" });
+				service.Provider.LoadCommonCache(new[] { CachedTableEnum.Port });
+				Assert.Equal(2, CommonCache.GetInstance().PortList.Count);
+			}
+		}
+
+		[Fact]
+		public void ReloadCommonCacheObjectMergesTheChangedObjectIntoTheCachedOne()
+		{
+			using (var service = new StandInService().WithCache())
+			{
+				Port cached = CommonCache.GetInstance().PortList.GetById(3);
+				service.Host.Store.Upsert(new Port { Id = 3, Code = "MEL", Description = "Melbourne Tullamarine", RefState = 2 });
+				service.Host.Store.Upsert(new Port { Id = 9, Code = "BNE", Description = "Brisbane" });
+
+				service.Provider.ReloadCommonCacheObject(CachedTableEnum.Port, 3);
+				service.Provider.ReloadCommonCacheObject(CachedTableEnum.Port, 9);
+
+				Assert.Same(cached, CommonCache.GetInstance().PortList.GetById(3));
+				Assert.Equal("Melbourne Tullamarine", cached.Description);
+				Assert.Equal("Brisbane", CommonCache.GetInstance().PortList.GetById(9).Description);
+			}
+		}
+
+		[Fact]
+		public void UpdateRefusesAnObjectOfAnotherTypeOrId()
+		{
+			Assert.False(CommonCacheHelper.Update(null, new Port()));
+			Assert.Throws<Exception>(() => CommonCacheHelper.Update(new Port { Id = 1 }, new Region { Id = 1 }));
+			Assert.Throws<Exception>(() => CommonCacheHelper.Update(new Port { Id = 1 }, new Port { Id = 2 }));
+		}
+
+		[Fact]
+		public void ParametersAreFoundBySectionAndAMissingOneThrows()
+		{
+			using (var service = new StandInService().WithCache())
+			{
+				CommonCache cache = CommonCache.GetInstance();
+				Assert.Equal("8", cache.GetBookingParameterValue("MaxPassengers"));
+				Assert.Equal("8", cache.GetParameterValue(Parameter.Section.Booking, ".maxpassengers"));
+				Assert.Null(cache.GetParameterValue(Parameter.Section.Billing, "MaxPassengers", false));
+				var missing = Assert.Throws<Exception>(() => cache.GetMaintenanceParameterValue("MaxPassengers"));
+				Assert.Equal("Could not find parameter: Maintenance.MaxPassengers", missing.Message);
+				Assert.Throws<ArgumentNullException>(() => cache.GetParameterValue(Parameter.Section.Booking, ""));
+			}
+		}
+	}
+}
