@@ -218,6 +218,8 @@ namespace JalneNia.StandIn
 			if (property != null || inputName.Length <= 2 || !inputName.EndsWith("Id", StringComparison.OrdinalIgnoreCase))
 				return property;
 			string name = inputName.Substring(0, inputName.Length - 2);
+			if (name.EndsWith("s") && !TypeNames(rowType).Any(typeName => typeName.Equals(name, StringComparison.OrdinalIgnoreCase)))
+				name = name.Substring(0, name.Length - 1);
 			return ScalarProperty(rowType, "Ref" + name)
 				?? (TypeNames(rowType).Any(typeName => typeName.Equals(name, StringComparison.OrdinalIgnoreCase)) ? ScalarProperty(rowType, "Id") : null);
 		}
@@ -226,10 +228,11 @@ namespace JalneNia.StandIn
 		{
 			List<PropertyInfo> dates = rowType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
 				.Where(p => p.PropertyType == typeof(DateTime) || p.PropertyType == typeof(DateTime?))
-				.Where(p => p.Name != "CreatedOn" && p.Name != "UpdatedOn")
 				.ToList();
-			return dates.FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
-				?? dates.FirstOrDefault(p => p.Name.EndsWith(name, StringComparison.OrdinalIgnoreCase));
+			List<PropertyInfo> ownDates = dates.Where(p => p.Name != "CreatedOn" && p.Name != "UpdatedOn").ToList();
+			return ownDates.FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
+				?? ownDates.FirstOrDefault(p => p.Name.EndsWith(name, StringComparison.OrdinalIgnoreCase))
+				?? (ownDates.Count == 0 ? dates.FirstOrDefault(p => p.Name == "CreatedOn") : null);
 		}
 
 		private static PropertyInfo ScalarProperty(Type type, string name)

@@ -34,7 +34,7 @@ namespace JalneNia.StandIn
 			return (long?)IdProperty(row.GetType()).GetValue(row);
 		}
 
-		/// <summary>Stores row, in place of the row of its type with the same id; a row without id (null or 0) gets the next one.</summary>
+		/// <summary>Stores row, in place of the row of its type with the same id; a row without id (null or 0) gets the next one. A BaseClass row is stamped as the service does (UpdatedOn, and CreatedOn when new).</summary>
 		public long Upsert(object row)
 		{
 			PropertyInfo idProperty = IdProperty(row.GetType());
@@ -49,6 +49,12 @@ namespace JalneNia.StandIn
 				else
 				{
 					m_LastId = Math.Max(m_LastId, id);
+				}
+				if (row is BaseClass stamped)
+				{
+					stamped.UpdatedOn = DateTime.Now;
+					if (stamped.CreatedOn == default(DateTime))
+						stamped.CreatedOn = stamped.UpdatedOn;
 				}
 				int index = m_Rows.FindIndex(r => r.GetType() == row.GetType() && GetId(r) == id);
 				if (index < 0)
