@@ -75,6 +75,20 @@ namespace JalneNia.StandIn
 				.Select(p => new { p.Name, Value = p.GetValue(contract) })
 				.Where(input => IsGiven(input.Value))
 				.ToDictionary(input => input.Name, input => input.Value);
+			foreach (PropertyInfo property in inputs.Where(p => p.PropertyType == typeof(byte[])))
+			{
+				if (property.GetValue(contract) != null)
+					scalars.Add(property.Name, property.GetValue(contract));
+			}
+			foreach (object filter in inputs.Where(p => IsFilterObject(p.PropertyType)).Select(p => p.GetValue(contract)).Where(value => value != null))
+			{
+				foreach (PropertyInfo property in filter.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => IsScalar(p.PropertyType) && p.GetIndexParameters().Length == 0))
+				{
+					object value = property.GetValue(filter);
+					if (IsGiven(value) && !scalars.ContainsKey(property.Name))
+						scalars.Add(property.Name, value);
+				}
+			}
 
 			var touched = new List<object>();
 			bool writes = WriteVerbs.Contains(verb), deletes = DeleteVerbs.Contains(verb), marks = MarkVerbs.Contains(verb);
@@ -91,9 +105,8 @@ namespace JalneNia.StandIn
 				{
 					if (writes)
 					{
-						if (objectInputs.Count == 0)
-							SetScalars(row, scalars);
-						else if (verb == "Update" && DataStore.GetId(row) > 0 && !m_Store.Exists(row))
+						SetScalars(row, scalars, onlyUnset: objectInputs.Count > 0);
+						if (objectInputs.Count > 0 && verb == "Update" && DataStore.GetId(row) > 0 && !m_Store.Exists(row))
 							throw new AnticipatedException($"{row.GetType().Name} {DataStore.GetId(row)} does not exist.");
 						m_Store.Upsert(row);
 					}
@@ -131,13 +144,14 @@ namespace JalneNia.StandIn
 			return rows.Distinct().ToList();
 		}
 
-		/// <summary>Sets on the row the scalar inputs that have a counterpart there (other than the id that named it).</summary>
-		private static void SetScalars(object row, Dictionary<string, object> scalars)
+		/// <summary>Sets on the row the scalar inputs that have a counterpart there (other than the id that named it);
+		/// on an object that the contract carries, only the fields it leaves unset (a save's RefClient fills its sundries').</summary>
+		private static void SetScalars(object row, Dictionary<string, object> scalars, bool onlyUnset)
 		{
 			foreach (var input in scalars)
 			{
-				PropertyInfo property = Counterpart(row.GetType(), input.Key);
-				if (property == null || property.Name == "Id" || !property.CanWrite)
+				PropertyInfo property = Counterpart(row.GetType(), input.Key) ?? ValueProperty(row.GetType(), input.Key);
+				if (property == null || property.Name == "Id" || !property.CanWrite || (onlyUnset && IsGiven(property.GetValue(row))))
 					continue;
 				Type target = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
 				object value = input.Value;
@@ -173,6 +187,16 @@ namespace JalneNia.StandIn
 				{
 					property.SetValue(output, touched.FirstOrDefault(type.IsInstanceOfType) ?? Matching(type, scalars).FirstOrDefault());
 				}
+				else if ((IsScalar(type) || type == typeof(byte[])) && !changed)
+				{
+					object value = RowsNamedByIds(scalars)
+						.Select(row => new { row, source = ValueProperty(row.GetType(), property.Name) })
+						.Where(found => found.source != null && found.source.PropertyType == property.PropertyType)
+						.Select(found => found.source.GetValue(found.row))
+						.FirstOrDefault();
+					if (value != null)
+						property.SetValue(output, value);
+				}
 			}
 		}
 
@@ -198,6 +222,8 @@ namespace JalneNia.StandIn
 				return date.TimeOfDay == TimeSpan.Zero ? rowDate < date.AddDays(1) : rowDate <= date;
 			}
 
+			if (value is byte[])
+				return true;
 			PropertyInfo property = Counterpart(row.GetType(), inputName);
 			if (property == null)
 				return true;
@@ -222,6 +248,15 @@ namespace JalneNia.StandIn
 				name = name.Substring(0, name.Length - 1);
 			return ScalarProperty(rowType, "Ref" + name)
 				?? (TypeNames(rowType).Any(typeName => typeName.Equals(name, StringComparison.OrdinalIgnoreCase)) ? ScalarProperty(rowType, "Id") : null);
+		}
+
+		/// <summary>The row's value that an output or input names: the same name, or the row's type name and then the property's (clientLogo is a Client's Logo).</summary>
+		private static PropertyInfo ValueProperty(Type rowType, string name)
+		{
+			return rowType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+				.Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && (IsScalar(p.PropertyType) || p.PropertyType == typeof(byte[])))
+				.FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase)
+					|| TypeNames(rowType).Any(typeName => (typeName + p.Name).Equals(name, StringComparison.OrdinalIgnoreCase)));
 		}
 
 		private static PropertyInfo DateCounterpart(Type rowType, string name)
@@ -251,6 +286,12 @@ namespace JalneNia.StandIn
 		{
 			Type t = Nullable.GetUnderlyingType(type) ?? type;
 			return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime);
+		}
+
+		/// <summary>A filter object (a search's criteria): a class that is neither a stored row nor a list; its scalars are inputs too.</summary>
+		private static bool IsFilterObject(Type type)
+		{
+			return type.IsClass && type != typeof(string) && type != typeof(Type) && !DataStore.IsStorable(type) && ElementType(type) == null && !type.IsArray;
 		}
 
 		/// <summary>An input counts when it is set: not null, and for a plain value type not its default.</summary>
