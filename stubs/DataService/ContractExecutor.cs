@@ -99,7 +99,7 @@ namespace JalneNia.StandIn
 				if (objectInputs.Count > 0 && carried.Count == 0 && writes)
 					throw new NullReferenceException("Object reference not set to an instance of an object.");
 				if (carried.Count == 0)
-					carried = RowsNamedByIds(scalars);
+					carried = RowsNamedByIds(scalars, contract.GetType().Name);
 
 				foreach (object row in carried)
 				{
@@ -128,18 +128,28 @@ namespace JalneNia.StandIn
 			}
 
 			if (output != null)
-				FillOutput(output, scalars, touched, writes || deletes || marks);
+				FillOutput(output, scalars, touched, writes || deletes || marks, contract.GetType().Name);
 		}
 
-		/// <summary>Stored rows named by id inputs: XId names the row of type X (or of a type whose name ends with X) with that id.</summary>
-		private List<object> RowsNamedByIds(Dictionary<string, object> scalars)
+		/// <summary>Stored rows named by id inputs: XId names the row of type X with that id; a bare Id, or an X that names
+		/// no stored type (OwnerId), names the row with that id of a type that the contract's name names, else the one row with that id.</summary>
+		private List<object> RowsNamedByIds(Dictionary<string, object> scalars, string contractName)
 		{
 			var rows = new List<object>();
-			foreach (var input in scalars.Where(s => s.Key.Length > 2 && s.Key.EndsWith("Id", StringComparison.OrdinalIgnoreCase)))
+			List<object> all = m_Store.AllRows();
+			foreach (var input in scalars.Where(s => s.Key.EndsWith("Id", StringComparison.OrdinalIgnoreCase) && !(s.Value is string)))
 			{
 				string typeName = input.Key.Substring(0, input.Key.Length - 2);
 				long id = Convert.ToInt64(input.Value);
-				rows.AddRange(m_Store.AllRows().Where(row => TypeNames(row.GetType()).Any(name => name.Equals(typeName, StringComparison.OrdinalIgnoreCase)) && DataStore.GetId(row) == id));
+				List<object> withId = all.Where(row => DataStore.GetId(row) == id).ToList();
+				List<object> named = withId.Where(row => TypeNames(row.GetType()).Any(name => name.Equals(typeName, StringComparison.OrdinalIgnoreCase))).ToList();
+				if (named.Count == 0 && !all.Any(row => TypeNames(row.GetType()).Any(name => name.Equals(typeName, StringComparison.OrdinalIgnoreCase))))
+				{
+					named = withId.Where(row => TypeNames(row.GetType()).Any(name => contractName.Contains(name))).ToList();
+					if (named.Count == 0 && withId.Count == 1)
+						named = withId;
+				}
+				rows.AddRange(named);
 			}
 			return rows.Distinct().ToList();
 		}
@@ -163,7 +173,7 @@ namespace JalneNia.StandIn
 			}
 		}
 
-		private void FillOutput(OutputDataA output, Dictionary<string, object> scalars, List<object> touched, bool changed)
+		private void FillOutput(OutputDataA output, Dictionary<string, object> scalars, List<object> touched, bool changed, string contractName)
 		{
 			foreach (PropertyInfo property in output.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanWrite && p.GetIndexParameters().Length == 0))
 			{
@@ -187,9 +197,15 @@ namespace JalneNia.StandIn
 				{
 					property.SetValue(output, touched.FirstOrDefault(type.IsInstanceOfType) ?? Matching(type, scalars).FirstOrDefault());
 				}
+				else if (type == typeof(bool) && Regex.IsMatch(property.Name, "Exists?$"))
+				{
+					property.SetValue(output, m_Store.AllRows().Select(row => row.GetType()).Distinct()
+						.Where(rowType => TypeNames(rowType).Any(name => contractName.Contains(name)))
+						.Any(rowType => Matching(rowType, scalars).Count > 0));
+				}
 				else if ((IsScalar(type) || type == typeof(byte[])) && !changed)
 				{
-					object value = RowsNamedByIds(scalars)
+					object value = RowsNamedByIds(scalars, contractName)
 						.Select(row => new { row, source = ValueProperty(row.GetType(), property.Name) })
 						.Where(found => found.source != null && found.source.PropertyType == property.PropertyType)
 						.Select(found => found.source.GetValue(found.row))
