@@ -71,6 +71,8 @@ namespace JalneNia.StandIn
 			List<PropertyInfo> inputs = contract.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
 				.Where(p => p.DeclaringType != typeof(DataExchangeContract) && p.CanRead && p.GetIndexParameters().Length == 0)
 				.ToList();
+			Dictionary<string, object> values = inputs.Where(p => (IsScalar(p.PropertyType) || p.PropertyType == typeof(byte[])) && p.GetValue(contract) != null)
+				.ToDictionary(p => p.Name, p => p.GetValue(contract));
 			Dictionary<string, object> scalars = inputs.Where(p => IsScalar(p.PropertyType))
 				.Select(p => new { p.Name, Value = p.GetValue(contract) })
 				.Where(input => IsGiven(input.Value))
@@ -100,15 +102,28 @@ namespace JalneNia.StandIn
 					throw new NullReferenceException("Object reference not set to an instance of an object.");
 				if (carried.Count == 0)
 					carried = RowsNamedByIds(scalars, contract.GetType().Name);
+				object main = carried.OrderByDescending(row => TypeNames(row.GetType()).Where(name => contract.GetType().Name.Contains(name)).Select(name => name.Length).DefaultIfEmpty(0).Max()).FirstOrDefault();
+				if (main != null && writes)
+				{
+					// The main object (the one the contract's name names) is saved first; what travels with it gets its id as Ref<Main>.
+					carried.Remove(main);
+					carried.Insert(0, main);
+				}
 
+				var newIds = new Dictionary<string, long>();
 				foreach (object row in carried)
 				{
 					if (writes)
 					{
-						SetScalars(row, scalars, onlyUnset: objectInputs.Count > 0);
+						long? givenId = DataStore.GetId(row);
+						SetScalars(row, objectInputs.Count > 0 ? scalars : values, onlyUnset: objectInputs.Count > 0);
+						if (row != main && main != null && objectInputs.Count > 0)
+							SetScalars(row, new Dictionary<string, object> { { "Ref" + main.GetType().Name, DataStore.GetId(main) } }, onlyUnset: true);
 						if (objectInputs.Count > 0 && verb == "Update" && DataStore.GetId(row) > 0 && !m_Store.Exists(row))
 							throw new AnticipatedException($"{row.GetType().Name} {DataStore.GetId(row)} does not exist.");
-						m_Store.Upsert(row);
+						long savedId = m_Store.Upsert(row);
+						if (givenId < 0)
+							newIds["Ref" + row.GetType().Name + givenId] = savedId;
 					}
 					else if (deletes || !(row is BaseClass))
 					{
@@ -123,15 +138,28 @@ namespace JalneNia.StandIn
 					}
 					touched.Add(row);
 				}
+				// A row that refers to another new row by its temporary negative id gets the id that row was saved under.
+				foreach (object row in touched.Where(row => writes))
+				{
+					foreach (PropertyInfo reference in row.GetType().GetProperties().Where(p => p.Name.StartsWith("Ref") && p.CanWrite && (p.PropertyType == typeof(long?) || p.PropertyType == typeof(long))))
+					{
+						object value = reference.GetValue(row);
+						if (value != null && newIds.TryGetValue(reference.Name + value, out long savedId))
+							reference.SetValue(row, savedId);
+					}
+				}
 				if ((deletes || marks) && touched.Count == 0 && scalars.Keys.Any(name => name.EndsWith("Id", StringComparison.OrdinalIgnoreCase)))
 					throw new AnticipatedException("Nothing to " + verb.ToLower() + ": no row has the id given.");
 			}
 
 			if (output != null)
+			{
 				FillOutput(output, scalars, touched, writes || deletes || marks, contract.GetType().Name);
+				ResolveReferences(output);
+			}
 		}
 
-		/// <summary>Stored rows named by id inputs: XId names the row of type X with that id; a bare Id, or an X that names
+		/// <summary>Stored rows named by the first id input that names any: XId names the row of type X with that id; a bare Id, or an X that names
 		/// no stored type (OwnerId), names the row with that id of a type that the contract's name names, else the one row with that id.</summary>
 		private List<object> RowsNamedByIds(Dictionary<string, object> scalars, string contractName)
 		{
@@ -139,6 +167,8 @@ namespace JalneNia.StandIn
 			List<object> all = m_Store.AllRows();
 			foreach (var input in scalars.Where(s => s.Key.EndsWith("Id", StringComparison.OrdinalIgnoreCase) && !(s.Value is string)))
 			{
+				if (rows.Count > 0)
+					break; // the first id input that names a row names the target (BookingId, not the VehicleId given with it)
 				string typeName = input.Key.Substring(0, input.Key.Length - 2);
 				long id = Convert.ToInt64(input.Value);
 				List<object> withId = all.Where(row => DataStore.GetId(row) == id).ToList();
@@ -213,6 +243,22 @@ namespace JalneNia.StandIn
 					if (value != null)
 						property.SetValue(output, value);
 				}
+			}
+		}
+
+		/// <summary>A single-object output that another single-object output refers to (a booking's RefClient) gets the referred row.</summary>
+		private void ResolveReferences(OutputDataA output)
+		{
+			List<PropertyInfo> singles = output.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+				.Where(p => p.CanWrite && p.GetIndexParameters().Length == 0 && DataStore.IsStorable(p.PropertyType) && p.PropertyType != typeof(BaseClass))
+				.ToList();
+			foreach (PropertyInfo target in singles)
+			{
+				long? id = singles.Where(other => other != target).Select(other => other.GetValue(output)).Where(row => row != null)
+					.Select(row => ScalarProperty(row.GetType(), "Ref" + target.PropertyType.Name)?.GetValue(row))
+					.Where(value => value != null).Select(value => (long?)Convert.ToInt64(value)).FirstOrDefault();
+				if (id != null)
+					target.SetValue(output, m_Store.Rows(target.PropertyType).FirstOrDefault(row => DataStore.GetId(row) == id));
 			}
 		}
 

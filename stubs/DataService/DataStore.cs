@@ -34,14 +34,14 @@ namespace JalneNia.StandIn
 			return (long?)IdProperty(row.GetType()).GetValue(row);
 		}
 
-		/// <summary>Stores row, in place of the row of its type with the same id; a row without id (null or 0) gets the next one. A BaseClass row is stamped as the service does (UpdatedOn, and CreatedOn when new).</summary>
+		/// <summary>Stores row, in place of the row of its type with the same id; a row without id (null, 0, or the negative id a program gives a new row) gets the next one. A BaseClass row is stamped as the service does (UpdatedOn, and CreatedOn when new).</summary>
 		public long Upsert(object row)
 		{
 			PropertyInfo idProperty = IdProperty(row.GetType());
 			lock (m_Lock)
 			{
 				long id = GetId(row) ?? 0;
-				if (id == 0)
+				if (id <= 0)
 				{
 					id = ++m_LastId;
 					idProperty.SetValue(row, id);
