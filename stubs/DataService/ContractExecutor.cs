@@ -93,10 +93,14 @@ namespace JalneNia.StandIn
 			}
 
 			var touched = new List<object>();
+			bool mainExisted = false;
 			bool writes = WriteVerbs.Contains(verb), deletes = DeleteVerbs.Contains(verb), marks = MarkVerbs.Contains(verb);
 			if (writes || deletes || marks)
 			{
-				List<PropertyInfo> objectInputs = inputs.Where(p => DataStore.IsStorable(p.PropertyType) || DataStore.IsStorable(ElementType(p.PropertyType))).ToList();
+				// Lists and the objects the contract saves are stored; a single object given as context under another name (ApplicationPort, AppUser) is not.
+				List<PropertyInfo> objectInputs = inputs.Where(p => DataStore.IsStorable(ElementType(p.PropertyType))
+					|| (DataStore.IsStorable(p.PropertyType) && (p.Name.Equals(p.PropertyType.Name, StringComparison.OrdinalIgnoreCase)
+						|| contract.GetType().Name.Contains(p.PropertyType.Name) || contract.GetType().Name.Contains(p.Name)))).ToList();
 				List<object> carried = objectInputs.SelectMany(p => Objects(p.GetValue(contract))).ToList();
 				if (objectInputs.Count > 0 && carried.Count == 0 && writes)
 					throw new NullReferenceException("Object reference not set to an instance of an object.");
@@ -111,6 +115,7 @@ namespace JalneNia.StandIn
 				}
 
 				var newIds = new Dictionary<string, long>();
+				mainExisted = main != null && DataStore.GetId(main) > 0 && m_Store.Exists(main);
 				foreach (object row in carried)
 				{
 					if (writes)
@@ -155,6 +160,8 @@ namespace JalneNia.StandIn
 			if (output != null)
 			{
 				FillOutput(output, scalars, touched, writes || deletes || marks, contract.GetType().Name);
+				foreach (PropertyInfo updated in output.GetType().GetProperties().Where(p => p.PropertyType == typeof(bool) && p.CanWrite && Regex.IsMatch(p.Name, "^IsUpdated?$") && writes))
+					updated.SetValue(output, mainExisted);
 				ResolveReferences(output);
 			}
 		}
