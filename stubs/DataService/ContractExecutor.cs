@@ -105,7 +105,7 @@ namespace JalneNia.StandIn
 				if (objectInputs.Count > 0 && carried.Count == 0 && writes)
 					throw new NullReferenceException("Object reference not set to an instance of an object.");
 				if (carried.Count == 0)
-					carried = RowsNamedByIds(scalars, contract.GetType().Name);
+					carried = RowsNamedByIds(scalars, SubjectNames(contract, inputs));
 				object main = carried.OrderByDescending(row => TypeNames(row.GetType()).Where(name => contract.GetType().Name.Contains(name)).Select(name => name.Length).DefaultIfEmpty(0).Max()).FirstOrDefault();
 				if (main != null && writes)
 				{
@@ -153,7 +153,7 @@ namespace JalneNia.StandIn
 							reference.SetValue(row, savedId);
 					}
 				}
-				if ((deletes || marks) && touched.Count == 0 && scalars.Keys.Any(name => name.EndsWith("Id", StringComparison.OrdinalIgnoreCase)))
+				if (touched.Count == 0 && objectInputs.Count == 0 && scalars.Keys.Any(name => name.EndsWith("Id", StringComparison.OrdinalIgnoreCase)))
 					throw new AnticipatedException("Nothing to " + verb.ToLower() + ": no row has the id given.");
 			}
 
@@ -164,6 +164,12 @@ namespace JalneNia.StandIn
 					updated.SetValue(output, mainExisted);
 				ResolveReferences(output);
 			}
+		}
+
+		/// <summary>The contract's name and the names of the types it gives as inputs (a password's owner type): they name the row an OwnerId points at.</summary>
+		private static string SubjectNames(DataExchangeContract contract, List<PropertyInfo> inputs)
+		{
+			return contract.GetType().Name + string.Concat(inputs.Where(p => p.PropertyType == typeof(Type)).Select(p => ((Type)p.GetValue(contract))?.Name));
 		}
 
 		/// <summary>Stored rows named by the first id input that names any: XId names the row of type X with that id; a bare Id, or an X that names
@@ -293,7 +299,18 @@ namespace JalneNia.StandIn
 
 			if (value is byte[])
 				return true;
-			PropertyInfo property = Counterpart(row.GetType(), inputName);
+			Match idList = Regex.Match(inputName, "^(?<name>.+?)(Ids|IdList|DelimitedIDs)$", RegexOptions.IgnoreCase);
+			if (value is string ids && idList.Success)
+			{
+				// "~1~2~" (or "1,2"): the row's counterpart of <name>Id is one of them.
+				PropertyInfo listed = Counterpart(row.GetType(), idList.Groups["name"].Value + "Id");
+				List<long> wanted = Regex.Matches(ids, @"\d+").Select(m => long.Parse(m.Value)).ToList();
+				if (listed == null || wanted.Count == 0)
+					return true;
+				object rowId = listed.GetValue(row);
+				return rowId != null && wanted.Contains(Convert.ToInt64(rowId));
+			}
+			PropertyInfo property = FilterCounterpart(row.GetType(), inputName);
 			if (property == null)
 				return true;
 			object rowValue = property.GetValue(row);
@@ -313,10 +330,21 @@ namespace JalneNia.StandIn
 			if (property != null || inputName.Length <= 2 || !inputName.EndsWith("Id", StringComparison.OrdinalIgnoreCase))
 				return property;
 			string name = inputName.Substring(0, inputName.Length - 2);
-			if (name.EndsWith("s") && !TypeNames(rowType).Any(typeName => typeName.Equals(name, StringComparison.OrdinalIgnoreCase)))
-				name = name.Substring(0, name.Length - 1);
-			return ScalarProperty(rowType, "Ref" + name)
-				?? (TypeNames(rowType).Any(typeName => typeName.Equals(name, StringComparison.OrdinalIgnoreCase)) ? ScalarProperty(rowType, "Id") : null);
+			foreach (string candidate in name.EndsWith("s") ? new[] { name, name.Substring(0, name.Length - 1) } : new[] { name })
+			{
+				property = ScalarProperty(rowType, "Ref" + candidate)
+					?? (TypeNames(rowType).Any(typeName => typeName.Equals(candidate, StringComparison.OrdinalIgnoreCase)) ? ScalarProperty(rowType, "Id") : null);
+				if (property != null)
+					return property;
+			}
+			return null;
+		}
+
+		/// <summary>Counterpart, or the row's property under the row's type name (VehicleCode is a Vehicle's Code).</summary>
+		private static PropertyInfo FilterCounterpart(Type rowType, string inputName)
+		{
+			PropertyInfo property = Counterpart(rowType, inputName) ?? ValueProperty(rowType, inputName);
+			return property != null && IsScalar(property.PropertyType) ? property : null;
 		}
 
 		/// <summary>The row's value that an output or input names: the same name, or the row's type name and then the property's (clientLogo is a Client's Logo).</summary>
@@ -336,7 +364,7 @@ namespace JalneNia.StandIn
 			List<PropertyInfo> ownDates = dates.Where(p => p.Name != "CreatedOn" && p.Name != "UpdatedOn").ToList();
 			return ownDates.FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
 				?? ownDates.FirstOrDefault(p => p.Name.EndsWith(name, StringComparison.OrdinalIgnoreCase))
-				?? (ownDates.Count == 0 ? dates.FirstOrDefault(p => p.Name == "CreatedOn") : null);
+				?? (ownDates.Count == 0 && name == "Date" ? dates.FirstOrDefault(p => p.Name == "CreatedOn") : null);
 		}
 
 		private static PropertyInfo ScalarProperty(Type type, string name)

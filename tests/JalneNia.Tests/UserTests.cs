@@ -43,7 +43,8 @@ namespace JalneNia.Tests
 		{
 			using (var service = new StandInService().WithCache())
 			{
-				service.Provider.SavePassword(1, "Secret1!", typeof(User));
+				User amy = service.Provider.SaveUser(new User { Login = "amy" });
+				service.Provider.SavePassword(amy.Id.Value, "Secret1!", typeof(User));
 				Assert.Equal(typeof(User), ((JalneNia.WCF.DataProvider.SavePasswordContract)service.Host.Executor.LastContract).PasswordOwnerType);
 
 				service.Provider.SaveUserObject(new UserObject { Owner = "amy", ObjectType = 1, ObjectData = new byte[] { 1, 2 } });
