@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using JalneNia.CommonClasses;
 using JalneNia.WCF.DataProvider;
+using ProtoBuf.Meta;
 using SLib.WCF.DataProvider;
 
 namespace JalneNia.StandIn
@@ -116,6 +117,19 @@ namespace JalneNia.StandIn
 
 				var newIds = new Dictionary<string, long>();
 				mainExisted = main != null && DataStore.GetId(main) > 0 && m_Store.Exists(main);
+				// A copy saves new rows: the objects named, and the rows that refer to them (a rate set's rates).
+				var copiedFrom = new Dictionary<object, long?>();
+				if (writes && contract.GetType().Name.Contains("Copy"))
+				{
+					carried = carried.Select(row =>
+					{
+						object copy = RuntimeTypeModel.Default.DeepClone(row);
+						DataStore.IdProperty(copy.GetType()).SetValue(copy, 0L);
+						copiedFrom[copy] = DataStore.GetId(row);
+						return copy;
+					}).ToList();
+					main = carried.FirstOrDefault();
+				}
 				foreach (object row in carried)
 				{
 					if (writes)
@@ -129,6 +143,8 @@ namespace JalneNia.StandIn
 						long savedId = m_Store.Upsert(row);
 						if (givenId < 0)
 							newIds["Ref" + row.GetType().Name + givenId] = savedId;
+						if (copiedFrom.TryGetValue(row, out long? sourceId))
+							CopyDependents(row.GetType(), sourceId, savedId);
 					}
 					else if (deletes || !(row is BaseClass))
 					{
@@ -166,6 +182,21 @@ namespace JalneNia.StandIn
 			}
 		}
 
+		/// <summary>Copies the stored rows that refer to the source row (Ref&lt;Type&gt;) so that they refer to the copy.</summary>
+		private void CopyDependents(Type copiedType, long? sourceId, long copyId)
+		{
+			foreach (object dependent in m_Store.AllRows())
+			{
+				PropertyInfo reference = TypeNames(copiedType).Select(name => ScalarProperty(dependent.GetType(), "Ref" + name)).FirstOrDefault(p => p != null);
+				if (reference == null || reference.GetValue(dependent) == null || Convert.ToInt64(reference.GetValue(dependent)) != sourceId)
+					continue;
+				object copy = RuntimeTypeModel.Default.DeepClone(dependent);
+				DataStore.IdProperty(copy.GetType()).SetValue(copy, 0L);
+				reference.SetValue(copy, Convert.ChangeType(copyId, Nullable.GetUnderlyingType(reference.PropertyType) ?? reference.PropertyType));
+				m_Store.Upsert(copy);
+			}
+		}
+
 		/// <summary>The contract's name and the names of the types it gives as inputs (a password's owner type): they name the row an OwnerId points at.</summary>
 		private static string SubjectNames(DataExchangeContract contract, List<PropertyInfo> inputs)
 		{
@@ -176,12 +207,10 @@ namespace JalneNia.StandIn
 		/// no stored type (OwnerId), names the row with that id of a type that the contract's name names, else the one row with that id.</summary>
 		private List<object> RowsNamedByIds(Dictionary<string, object> scalars, string contractName)
 		{
-			var rows = new List<object>();
+			var candidates = new List<List<object>>();
 			List<object> all = m_Store.AllRows();
 			foreach (var input in scalars.Where(s => s.Key.EndsWith("Id", StringComparison.OrdinalIgnoreCase) && !(s.Value is string)))
 			{
-				if (rows.Count > 0)
-					break; // the first id input that names a row names the target (BookingId, not the VehicleId given with it)
 				string typeName = input.Key.Substring(0, input.Key.Length - 2);
 				long id = Convert.ToInt64(input.Value);
 				List<object> withId = all.Where(row => DataStore.GetId(row) == id).ToList();
@@ -192,9 +221,12 @@ namespace JalneNia.StandIn
 					if (named.Count == 0 && withId.Count == 1)
 						named = withId;
 				}
-				rows.AddRange(named);
+				if (named.Count > 0)
+					candidates.Add(named);
 			}
-			return rows.Distinct().ToList();
+			// The target is the first id input whose row is of a type the contract names (SetId in CopySetToKey of a ConditionChargeSet), else the first that names a row.
+			return (candidates.FirstOrDefault(rows => rows.Any(row => TypeNames(row.GetType()).Any(name => contractName.Contains(name))))
+				?? candidates.FirstOrDefault() ?? new List<object>()).Distinct().ToList();
 		}
 
 		/// <summary>Sets on the row the scalar inputs that have a counterpart there (other than the id that named it);
@@ -245,6 +277,15 @@ namespace JalneNia.StandIn
 					property.SetValue(output, m_Store.AllRows().Select(row => row.GetType()).Distinct()
 						.Where(rowType => TypeNames(rowType).Any(name => contractName.Contains(name)))
 						.Any(rowType => Matching(rowType, scalars).Count > 0));
+				}
+				else if (IsScalar(type) && changed)
+				{
+					// What the service stamps or keeps on the saved row (UpdatedOn, CreatedOn) comes back under its name.
+					object value = touched.Select(row => new { row, source = ValueProperty(row.GetType(), property.Name) })
+						.Where(found => found.source != null && found.source.PropertyType == property.PropertyType)
+						.Select(found => found.source.GetValue(found.row)).FirstOrDefault();
+					if (value != null)
+						property.SetValue(output, value);
 				}
 				else if ((IsScalar(type) || type == typeof(byte[])) && !changed)
 				{
@@ -337,7 +378,9 @@ namespace JalneNia.StandIn
 				if (property != null)
 					return property;
 			}
-			return null;
+			// KeyId: the one reference whose name ends so (RefConditionChargeKey).
+			List<PropertyInfo> endingSo = rowType.GetProperties().Where(p => p.Name.StartsWith("Ref") && p.Name.EndsWith(name, StringComparison.OrdinalIgnoreCase) && IsScalar(p.PropertyType)).ToList();
+			return endingSo.Count == 1 ? endingSo[0] : null;
 		}
 
 		/// <summary>Counterpart, or the row's property under the row's type name (VehicleCode is a Vehicle's Code).</summary>

@@ -411,6 +411,15 @@ namespace JalneNia.DataProvider
                 item.Country.StateList.AddUnique(item);
         }
 
+        public static void FillReferences(OutAreaRate outAreaRate)
+        {
+            if (outAreaRate == null)
+                return;
+
+            outAreaRate.VehicleType = m_CommonCache.VehicleTypeList.GetById(outAreaRate.RefVehicleType);
+            outAreaRate.Port = m_CommonCache.PortList.GetById(outAreaRate.RefPort);
+        }
+
         public static void FillReferences(StopRate stopRate)
         {
             if (stopRate == null)
