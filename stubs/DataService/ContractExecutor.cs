@@ -101,7 +101,7 @@ namespace JalneNia.StandIn
 				// Lists and the objects the contract saves are stored; a single object given as context under another name (ApplicationPort, AppUser) is not.
 				List<PropertyInfo> objectInputs = inputs.Where(p => DataStore.IsStorable(ElementType(p.PropertyType))
 					|| (DataStore.IsStorable(p.PropertyType) && (p.Name.Equals(p.PropertyType.Name, StringComparison.OrdinalIgnoreCase)
-						|| contract.GetType().Name.Contains(p.PropertyType.Name) || contract.GetType().Name.Contains(p.Name)))).ToList();
+						|| contract.GetType().Name.Contains(p.PropertyType.Name) || contract.GetType().Name.Contains(p.Name, StringComparison.OrdinalIgnoreCase)))).ToList();
 				List<object> carried = objectInputs.SelectMany(p => Objects(p.GetValue(contract))).ToList();
 				if (objectInputs.Count > 0 && carried.Count == 0 && writes)
 					throw new NullReferenceException("Object reference not set to an instance of an object.");
@@ -327,6 +327,17 @@ namespace JalneNia.StandIn
 			Match range = Regex.Match(inputName, "^(?<bound>From|To)(?<name>.+)$|^(?<name>.+?)(?<bound>From|To|End)$");
 			if (value is DateTime date && range.Success)
 			{
+				PropertyInfo periodFrom = DateProperty(row.GetType(), Regex.Replace(inputName, "To$|End$", "From"));
+				PropertyInfo periodTo = DateProperty(row.GetType(), Regex.Replace(inputName, "From$", "To"));
+				if (periodFrom != null && periodTo != null)
+				{
+					// A row that is a period itself (DateFrom, DateTo) matches when it overlaps the period asked for.
+					var rowFrom = (DateTime?)periodFrom.GetValue(row);
+					var rowTo = (DateTime?)periodTo.GetValue(row) ?? rowFrom;
+					if (range.Groups["bound"].Value == "From")
+						return rowTo == null || rowTo >= date;
+					return rowFrom == null || (date.TimeOfDay == TimeSpan.Zero ? rowFrom < date.AddDays(1) : rowFrom <= date);
+				}
 				PropertyInfo dateProperty = DateCounterpart(row.GetType(), range.Groups["name"].Value);
 				if (dateProperty == null)
 					return true;
@@ -408,6 +419,12 @@ namespace JalneNia.StandIn
 			return ownDates.FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
 				?? ownDates.FirstOrDefault(p => p.Name.EndsWith(name, StringComparison.OrdinalIgnoreCase))
 				?? (ownDates.Count == 0 && name == "Date" ? dates.FirstOrDefault(p => p.Name == "CreatedOn") : null);
+		}
+
+		private static PropertyInfo DateProperty(Type type, string name)
+		{
+			PropertyInfo property = ScalarProperty(type, name);
+			return property != null && (property.PropertyType == typeof(DateTime) || property.PropertyType == typeof(DateTime?)) ? property : null;
 		}
 
 		private static PropertyInfo ScalarProperty(Type type, string name)
