@@ -107,6 +107,12 @@ namespace JalneNia.StandIn
 					throw new NullReferenceException("Object reference not set to an instance of an object.");
 				if (carried.Count == 0)
 					carried = RowsNamedByIds(scalars, SubjectNames(contract, inputs));
+				if (carried.Count == 0 && (deletes || marks) && scalars.Count > 0)
+				{
+					// Named by their values only (a pay run's port and number): the stored rows that hold every input and match them.
+					carried = m_Store.AllRows().Where(row => scalars.Keys.All(name => FilterCounterpart(row.GetType(), name) != null)
+						&& scalars.All(input => Matches(row, input.Key, input.Value))).ToList();
+				}
 				object main = carried.OrderByDescending(row => TypeNames(row.GetType()).Where(name => contract.GetType().Name.Contains(name)).Select(name => name.Length).DefaultIfEmpty(0).Max()).FirstOrDefault();
 				if (main != null && writes)
 				{
@@ -169,7 +175,9 @@ namespace JalneNia.StandIn
 							reference.SetValue(row, savedId);
 					}
 				}
-				if (touched.Count == 0 && objectInputs.Count == 0 && scalars.Keys.Any(name => name.EndsWith("Id", StringComparison.OrdinalIgnoreCase)))
+				// A change of a row named by id needs the row; a Generate, Import, Copy or Send makes its own.
+				bool needsRow = deletes || marks || !new[] { "Generate", "Import", "Copy", "Send", "Process" }.Contains(verb);
+				if (needsRow && touched.Count == 0 && objectInputs.Count == 0 && scalars.Keys.Any(name => name.EndsWith("Id", StringComparison.OrdinalIgnoreCase)))
 					throw new AnticipatedException("Nothing to " + verb.ToLower() + ": no row has the id given.");
 			}
 
@@ -203,17 +211,25 @@ namespace JalneNia.StandIn
 			return contract.GetType().Name + string.Concat(inputs.Where(p => p.PropertyType == typeof(Type)).Select(p => ((Type)p.GetValue(contract))?.Name));
 		}
 
-		/// <summary>Stored rows named by the first id input that names any: XId names the row of type X with that id; a bare Id, or an X that names
+		/// <summary>Stored rows named by the first id input that names any: XId (or a delimited list XIds, "~1~2~") names the rows of type X with those ids; a bare Id, or an X that names
 		/// no stored type (OwnerId), names the row with that id of a type that the contract's name names, else the one row with that id.</summary>
 		private List<object> RowsNamedByIds(Dictionary<string, object> scalars, string contractName)
 		{
 			var candidates = new List<List<object>>();
 			List<object> all = m_Store.AllRows();
-			foreach (var input in scalars.Where(s => s.Key.EndsWith("Id", StringComparison.OrdinalIgnoreCase) && !(s.Value is string)))
+			var ids = new List<KeyValuePair<string, List<long>>>();
+			foreach (var input in scalars)
 			{
-				string typeName = input.Key.Substring(0, input.Key.Length - 2);
-				long id = Convert.ToInt64(input.Value);
-				List<object> withId = all.Where(row => DataStore.GetId(row) == id).ToList();
+				Match idList = Regex.Match(input.Key, "^(Delimited|Delimated)?(?<name>.*?)(Ids|IdList|DelimitedIDs)$", RegexOptions.IgnoreCase);
+				if (input.Value is string text && idList.Success)
+					ids.Add(new KeyValuePair<string, List<long>>(idList.Groups["name"].Value, Regex.Matches(text, @"\d+").Select(m => long.Parse(m.Value)).ToList()));
+				else if (!(input.Value is string) && input.Key.EndsWith("Id", StringComparison.OrdinalIgnoreCase))
+					ids.Add(new KeyValuePair<string, List<long>>(input.Key.Substring(0, input.Key.Length - 2), new List<long> { Convert.ToInt64(input.Value) }));
+			}
+			foreach (var input in ids)
+			{
+				string typeName = input.Key;
+				List<object> withId = all.Where(row => input.Value.Contains(DataStore.GetId(row) ?? 0)).ToList();
 				List<object> named = withId.Where(row => TypeNames(row.GetType()).Any(name => name.Equals(typeName, StringComparison.OrdinalIgnoreCase))).ToList();
 				if (named.Count == 0 && !all.Any(row => TypeNames(row.GetType()).Any(name => name.Equals(typeName, StringComparison.OrdinalIgnoreCase))))
 				{
@@ -260,9 +276,9 @@ namespace JalneNia.StandIn
 					if (row != null)
 						property.SetValue(output, Convert.ChangeType(DataStore.GetId(row), type));
 				}
-				else if (type == typeof(int) && changed)
+				else if ((type == typeof(int) || type == typeof(long)) && changed && Regex.IsMatch(property.Name, "Rows|Count|Affected|Total", RegexOptions.IgnoreCase))
 				{
-					property.SetValue(output, touched.Count);
+					property.SetValue(output, Convert.ChangeType(touched.Count, type));
 				}
 				else if (DataStore.IsStorable(ElementType(property.PropertyType)) && !property.PropertyType.IsAbstract)
 				{
