@@ -276,7 +276,7 @@ namespace JalneNia.StandIn
 					if (row != null)
 						property.SetValue(output, Convert.ChangeType(DataStore.GetId(row), type));
 				}
-				else if ((type == typeof(int) || type == typeof(long)) && changed && Regex.IsMatch(property.Name, "Rows|Count|Affected|Total", RegexOptions.IgnoreCase))
+				else if ((type == typeof(int) || type == typeof(long)) && changed && Regex.IsMatch(property.Name, "^Total|Rows$|Count$|Affected$"))
 				{
 					property.SetValue(output, Convert.ChangeType(touched.Count, type));
 				}
@@ -298,7 +298,7 @@ namespace JalneNia.StandIn
 				{
 					// What the service stamps or keeps on the saved row (UpdatedOn, CreatedOn) comes back under its name.
 					object value = touched.Select(row => new { row, source = ValueProperty(row.GetType(), property.Name) })
-						.Where(found => found.source != null && found.source.PropertyType == property.PropertyType)
+						.Where(found => found.source != null && SameValueType(found.source.PropertyType, property.PropertyType))
 						.Select(found => found.source.GetValue(found.row)).FirstOrDefault();
 					if (value != null)
 						property.SetValue(output, value);
@@ -307,7 +307,7 @@ namespace JalneNia.StandIn
 				{
 					object value = RowsNamedByIds(scalars, contractName)
 						.Select(row => new { row, source = ValueProperty(row.GetType(), property.Name) })
-						.Where(found => found.source != null && found.source.PropertyType == property.PropertyType)
+						.Where(found => found.source != null && SameValueType(found.source.PropertyType, property.PropertyType))
 						.Select(found => found.source.GetValue(found.row))
 						.FirstOrDefault();
 					if (value != null)
@@ -417,13 +417,23 @@ namespace JalneNia.StandIn
 			return property != null && IsScalar(property.PropertyType) ? property : null;
 		}
 
-		/// <summary>The row's value that an output or input names: the same name, or the row's type name and then the property's (clientLogo is a Client's Logo).</summary>
+		/// <summary>The row's value that an output or input names: the same name, or the row's type name and then (the end of) the property's name
+		/// (clientLogo is a Client's Logo, ControlledAccountPaymentNumber its PaymentNumber).</summary>
 		private static PropertyInfo ValueProperty(Type rowType, string name)
 		{
 			return rowType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
 				.Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && (IsScalar(p.PropertyType) || p.PropertyType == typeof(byte[])))
-				.FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase)
-					|| TypeNames(rowType).Any(typeName => (typeName + p.Name).Equals(name, StringComparison.OrdinalIgnoreCase)));
+				.Where(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase)
+					|| TypeNames(rowType).Any(typeName => name.StartsWith(typeName, StringComparison.OrdinalIgnoreCase) && name.Length > typeName.Length
+						&& p.Name.EndsWith(name.Substring(typeName.Length), StringComparison.OrdinalIgnoreCase)
+						&& typeName.EndsWith(p.Name.Substring(0, p.Name.Length - (name.Length - typeName.Length)), StringComparison.OrdinalIgnoreCase)))
+				.OrderByDescending(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
+				.FirstOrDefault();
+		}
+
+		private static bool SameValueType(Type a, Type b)
+		{
+			return (Nullable.GetUnderlyingType(a) ?? a) == (Nullable.GetUnderlyingType(b) ?? b);
 		}
 
 		private static PropertyInfo DateCounterpart(Type rowType, string name)
@@ -432,8 +442,9 @@ namespace JalneNia.StandIn
 				.Where(p => p.PropertyType == typeof(DateTime) || p.PropertyType == typeof(DateTime?))
 				.ToList();
 			List<PropertyInfo> ownDates = dates.Where(p => p.Name != "CreatedOn" && p.Name != "UpdatedOn").ToList();
+			// The same name, else a date whose name holds it, a required date (BookingDate, DatePaid) before an optional one.
 			return ownDates.FirstOrDefault(p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
-				?? ownDates.FirstOrDefault(p => p.Name.EndsWith(name, StringComparison.OrdinalIgnoreCase))
+				?? ownDates.Where(p => p.Name.Contains(name, StringComparison.OrdinalIgnoreCase)).OrderBy(p => p.PropertyType == typeof(DateTime?)).FirstOrDefault()
 				?? (ownDates.Count == 0 && name == "Date" ? dates.FirstOrDefault(p => p.Name == "CreatedOn") : null);
 		}
 
