@@ -91,7 +91,7 @@ namespace JalneNia.DataProvider
 
     public Parameter GetParameter(string name , Parameter.Section section, long? userId)
     {
-      GetParameterContract getParameterContract = new GetParameterContract() { Name = name, Section = section, UserId= userId };
+      GetParameterContract getParameterContract = new GetParameterContract() { Name = name, Section = section, ParameterRefUser = userId };
       return GetDataFromDataProvider<GetParameterContract.OutputData>(getParameterContract).Parameter;
     }
 

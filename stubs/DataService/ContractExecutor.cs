@@ -5,9 +5,12 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Xml.Serialization;
 using JalneNia.CommonClasses;
 using JalneNia.WCF.DataProvider;
 using ProtoBuf.Meta;
@@ -17,7 +20,7 @@ namespace JalneNia.StandIn
 {
 	public sealed class ContractExecutor
 	{
-		private static readonly string[] WriteVerbs = { "Save", "Update", "Insert", "Add", "Set", "Generate", "Import", "Create", "Copy", "Allocate", "Change", "Lock", "Unlock", "Send", "Verify", "Apply", "Clear", "Process" };
+		private static readonly string[] WriteVerbs = { "Save", "Update", "Insert", "Add", "Set", "Generate", "Import", "Change", "Send", "Copy" };
 		private static readonly string[] DeleteVerbs = { "Delete", "Remove", "Purge" };
 		private static readonly string[] MarkVerbs = { "Cancel", "Reverse" };
 
@@ -69,16 +72,14 @@ namespace JalneNia.StandIn
 		private void ExecuteByShape(DataExchangeContract contract, OutputDataA output)
 		{
 			string verb = Regex.Match(contract.GetType().Name, "^[A-Z][a-z]+").Value;
-			List<PropertyInfo> inputs = contract.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
-				.Where(p => p.DeclaringType != typeof(DataExchangeContract) && p.CanRead && p.GetIndexParameters().Length == 0)
-				.ToList();
+			List<Member> inputs = Member.Of(contract.GetType()).Where(p => p.DeclaringType != typeof(DataExchangeContract)).ToList();
 			Dictionary<string, object> values = inputs.Where(p => (IsScalar(p.PropertyType) || p.PropertyType == typeof(byte[])) && p.GetValue(contract) != null)
 				.ToDictionary(p => p.Name, p => p.GetValue(contract));
 			Dictionary<string, object> scalars = inputs.Where(p => IsScalar(p.PropertyType))
 				.Select(p => new { p.Name, Value = p.GetValue(contract) })
 				.Where(input => IsGiven(input.Value))
 				.ToDictionary(input => input.Name, input => input.Value);
-			foreach (PropertyInfo property in inputs.Where(p => p.PropertyType == typeof(byte[])))
+			foreach (Member property in inputs.Where(p => p.PropertyType == typeof(byte[])))
 			{
 				if (property.GetValue(contract) != null)
 					scalars.Add(property.Name, property.GetValue(contract));
@@ -99,7 +100,7 @@ namespace JalneNia.StandIn
 			if (writes || deletes || marks)
 			{
 				// Lists and the objects the contract saves are stored; a single object given as context under another name (ApplicationPort, AppUser) is not.
-				List<PropertyInfo> objectInputs = inputs.Where(p => DataStore.IsStorable(ElementType(p.PropertyType))
+				List<Member> objectInputs = inputs.Where(p => DataStore.IsStorable(ElementType(p.PropertyType))
 					|| (DataStore.IsStorable(p.PropertyType) && (p.Name.Equals(p.PropertyType.Name, StringComparison.OrdinalIgnoreCase)
 						|| contract.GetType().Name.Contains(p.PropertyType.Name) || contract.GetType().Name.Contains(p.Name, StringComparison.OrdinalIgnoreCase)))).ToList();
 				List<object> carried = objectInputs.SelectMany(p => Objects(p.GetValue(contract))).ToList();
@@ -107,6 +108,14 @@ namespace JalneNia.StandIn
 					throw new NullReferenceException("Object reference not set to an instance of an object.");
 				if (carried.Count == 0)
 					carried = RowsNamedByIds(scalars, SubjectNames(contract, inputs));
+				if (carried.Count == 0 && writes && objectInputs.Count == 0 && !scalars.Keys.Any(NamesRow))
+				{
+					// A save of values alone (a parameter's name, section and value) makes a row of the type the contract names.
+					Type subject = typeof(BaseClass).Assembly.GetTypes().Where(t => DataStore.IsStorable(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null && contract.GetType().Name.Contains(t.Name))
+						.OrderByDescending(t => t.Name.Length).FirstOrDefault();
+					if (subject != null)
+						carried.Add(Activator.CreateInstance(subject));
+				}
 				if (carried.Count == 0 && (deletes || marks) && scalars.Count > 0)
 				{
 					// Named by their values only (a pay run's port and number): the stored rows that hold every input and match them.
@@ -176,15 +185,15 @@ namespace JalneNia.StandIn
 					}
 				}
 				// A change of a row named by id needs the row; a Generate, Import, Copy or Send makes its own.
-				bool needsRow = deletes || marks || !new[] { "Generate", "Import", "Copy", "Send", "Process" }.Contains(verb);
-				if (needsRow && touched.Count == 0 && objectInputs.Count == 0 && scalars.Keys.Any(name => name.EndsWith("Id", StringComparison.OrdinalIgnoreCase)))
+				bool needsRow = deletes || marks || !new[] { "Generate", "Import", "Copy", "Send" }.Contains(verb);
+				if (needsRow && touched.Count == 0 && objectInputs.Count == 0 && scalars.Keys.Any(NamesRow))
 					throw new AnticipatedException("Nothing to " + verb.ToLower() + ": no row has the id given.");
 			}
 
 			if (output != null)
 			{
 				FillOutput(output, scalars, touched, writes || deletes || marks, contract.GetType().Name);
-				foreach (PropertyInfo updated in output.GetType().GetProperties().Where(p => p.PropertyType == typeof(bool) && p.CanWrite && Regex.IsMatch(p.Name, "^IsUpdated?$") && writes))
+				foreach (Member updated in Member.Of(output.GetType()).Where(p => p.PropertyType == typeof(bool) && p.CanWrite && Regex.IsMatch(p.Name, "^IsUpdated?$") && writes))
 					updated.SetValue(output, mainExisted);
 				ResolveReferences(output);
 			}
@@ -205,8 +214,14 @@ namespace JalneNia.StandIn
 			}
 		}
 
+		/// <summary>An id input names a row; a contract's own UserId names who acts, as the base contract's does.</summary>
+		private static bool NamesRow(string inputName)
+		{
+			return inputName.EndsWith("Id", StringComparison.OrdinalIgnoreCase) && inputName != "UserId";
+		}
+
 		/// <summary>The contract's name and the names of the types it gives as inputs (a password's owner type): they name the row an OwnerId points at.</summary>
-		private static string SubjectNames(DataExchangeContract contract, List<PropertyInfo> inputs)
+		private static string SubjectNames(DataExchangeContract contract, List<Member> inputs)
 		{
 			return contract.GetType().Name + string.Concat(inputs.Where(p => p.PropertyType == typeof(Type)).Select(p => ((Type)p.GetValue(contract))?.Name));
 		}
@@ -223,7 +238,7 @@ namespace JalneNia.StandIn
 				Match idList = Regex.Match(input.Key, "^(Delimited|Delimated)?(?<name>.*?)(Ids|IdList|DelimitedIDs)$", RegexOptions.IgnoreCase);
 				if (input.Value is string text && idList.Success)
 					ids.Add(new KeyValuePair<string, List<long>>(idList.Groups["name"].Value, Regex.Matches(text, @"\d+").Select(m => long.Parse(m.Value)).ToList()));
-				else if (!(input.Value is string) && input.Key.EndsWith("Id", StringComparison.OrdinalIgnoreCase))
+				else if (!(input.Value is string) && NamesRow(input.Key))
 					ids.Add(new KeyValuePair<string, List<long>>(input.Key.Substring(0, input.Key.Length - 2), new List<long> { Convert.ToInt64(input.Value) }));
 			}
 			foreach (var input in ids)
@@ -266,7 +281,7 @@ namespace JalneNia.StandIn
 
 		private void FillOutput(OutputDataA output, Dictionary<string, object> scalars, List<object> touched, bool changed, string contractName)
 		{
-			foreach (PropertyInfo property in output.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanWrite && p.GetIndexParameters().Length == 0))
+			foreach (Member property in Member.Of(output.GetType()).Where(p => p.CanWrite))
 			{
 				Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
 				if ((type == typeof(long) || type == typeof(int)) && property.Name.EndsWith("Id", StringComparison.OrdinalIgnoreCase))
@@ -303,6 +318,10 @@ namespace JalneNia.StandIn
 					if (value != null)
 						property.SetValue(output, value);
 				}
+				else if (type == typeof(byte[]) && !changed && scalars.TryGetValue("TableName", out object tableName) && TableBytes((string)tableName) is byte[] table)
+				{
+					property.SetValue(output, table);
+				}
 				else if ((IsScalar(type) || type == typeof(byte[])) && !changed)
 				{
 					object value = RowsNamedByIds(scalars, contractName)
@@ -316,13 +335,31 @@ namespace JalneNia.StandIn
 			}
 		}
 
+		/// <summary>The maintenance screens' table data: the stored rows of the type the table name names, as a DataTable written to XML bytes (null for no such type).</summary>
+		private byte[] TableBytes(string tableName)
+		{
+			Type rowType = typeof(BaseClass).Assembly.GetTypes().FirstOrDefault(t => t.Name.Equals(tableName, StringComparison.OrdinalIgnoreCase) && DataStore.IsStorable(t));
+			if (rowType == null)
+				return null;
+			List<PropertyInfo> columns = rowType.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => IsScalar(p.PropertyType) && p.GetIndexParameters().Length == 0).ToList();
+			var table = new DataTable(rowType.Name);
+			columns.ForEach(column => table.Columns.Add(column.Name, Nullable.GetUnderlyingType(column.PropertyType) ?? column.PropertyType));
+			foreach (object row in m_Store.Rows(rowType))
+				table.Rows.Add(columns.Select(column => column.GetValue(row) ?? DBNull.Value).ToArray());
+			using (var stream = new MemoryStream())
+			{
+				new XmlSerializer(typeof(DataTable)).Serialize(stream, table);
+				return stream.ToArray();
+			}
+		}
+
 		/// <summary>A single-object output that another single-object output refers to (a booking's RefClient) gets the referred row.</summary>
 		private void ResolveReferences(OutputDataA output)
 		{
-			List<PropertyInfo> singles = output.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
-				.Where(p => p.CanWrite && p.GetIndexParameters().Length == 0 && DataStore.IsStorable(p.PropertyType) && p.PropertyType != typeof(BaseClass))
+			List<Member> singles = Member.Of(output.GetType())
+				.Where(p => p.CanWrite && DataStore.IsStorable(p.PropertyType) && p.PropertyType != typeof(BaseClass))
 				.ToList();
-			foreach (PropertyInfo target in singles)
+			foreach (Member target in singles)
 			{
 				long? id = singles.Where(other => other != target).Select(other => other.GetValue(output)).Where(row => row != null)
 					.Select(row => ScalarProperty(row.GetType(), "Ref" + target.PropertyType.Name)?.GetValue(row))
@@ -524,6 +561,38 @@ namespace JalneNia.StandIn
 			var list = (IList)Activator.CreateInstance(listType.IsInterface ? typeof(List<>).MakeGenericType(element) : listType);
 			rows.ForEach(row => list.Add(row));
 			return list;
+		}
+	}
+
+	/// <summary>A public property or field of a contract or its answer (some contracts declare fields).</summary>
+	public sealed class Member
+	{
+		private readonly PropertyInfo m_Property;
+		private readonly FieldInfo m_Field;
+
+		private Member(PropertyInfo property, FieldInfo field)
+		{
+			m_Property = property;
+			m_Field = field;
+		}
+
+		public static IEnumerable<Member> Of(Type type)
+		{
+			return type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.GetIndexParameters().Length == 0).Select(p => new Member(p, null))
+				.Concat(type.GetFields(BindingFlags.Public | BindingFlags.Instance).Select(f => new Member(null, f)));
+		}
+
+		public string Name => m_Property?.Name ?? m_Field.Name;
+		public Type PropertyType => m_Property?.PropertyType ?? m_Field.FieldType;
+		public Type DeclaringType => m_Property?.DeclaringType ?? m_Field.DeclaringType;
+		public bool CanWrite => m_Property?.CanWrite ?? !m_Field.IsInitOnly;
+		public object GetValue(object target) => m_Property != null ? m_Property.GetValue(target) : m_Field.GetValue(target);
+		public void SetValue(object target, object value)
+		{
+			if (m_Property != null)
+				m_Property.SetValue(target, value);
+			else
+				m_Field.SetValue(target, value);
 		}
 	}
 }
