@@ -28,6 +28,17 @@ namespace JalneNia.Tests
 		public override SessionParameters SessionParameters { get; set; }
 	}
 
+	/// <summary>The caller's part for reports: a reporting data provider that supplies its session.</summary>
+	public class TestReportingDataProvider : ReportingDataProvider
+	{
+		public TestReportingDataProvider(string dataSourceLink)
+		{
+			SessionParameters = new SessionParameters { DataSourceLink = dataSourceLink, ApplicationUser = new User { Id = 1, Login = "tester" } };
+		}
+
+		public override SessionParameters SessionParameters { get; set; }
+	}
+
 	/// <summary>The stand-in data service on a free port of this machine, and a provider connected to it; the common cache starts empty.</summary>
 	public sealed class StandInService : IDisposable
 	{
@@ -41,12 +52,19 @@ namespace JalneNia.Tests
 			Provider = new TestClientDataProvider(Host.Address);
 		}
 
-		/// <summary>Stores the reference rows of seed.json and loads every table that the common cache holds, as a program does at start.</summary>
+		/// <summary>Stores the reference rows and loads every table that the common cache holds, as a program does at start.</summary>
 		public StandInService WithCache()
 		{
-			Host.Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+			WithSeed();
 			Provider.LoadCommonCache(Enum.GetValues<CachedTableEnum>().Where(table =>
 				typeof(CommonCache).GetProperties().Any(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericArguments()[0].Name == table.ToString())));
+			return this;
+		}
+
+		/// <summary>Stores the reference rows of seed.json.</summary>
+		public StandInService WithSeed()
+		{
+			Host.Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
 			return this;
 		}
 
