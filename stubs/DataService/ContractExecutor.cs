@@ -193,6 +193,7 @@ namespace JalneNia.StandIn
 			if (output != null)
 			{
 				FillOutput(output, scalars, touched, writes || deletes || marks, contract.GetType().Name);
+				FillDistance(output, inputs.Select(p => p.GetValue(contract)).Where(value => value != null && !(value is string) && !IsScalar(value.GetType())).ToList());
 				foreach (Member updated in Member.Of(output.GetType()).Where(p => p.PropertyType == typeof(bool) && p.CanWrite && Regex.IsMatch(p.Name, "^IsUpdated?$") && writes))
 					updated.SetValue(output, mainExisted);
 				ResolveReferences(output);
@@ -333,6 +334,20 @@ namespace JalneNia.StandIn
 						property.SetValue(output, value);
 				}
 			}
+		}
+
+		/// <summary>A distance between two places the contract carries (suburbs with a position): the road km, as the map stand-in reckons it, rounded up.</summary>
+		private static void FillDistance(OutputDataA output, List<object> objects)
+		{
+			List<(double Latitude, double Longitude)> places = objects
+				.Select(o => (Latitude: o.GetType().GetProperty("Latitude")?.GetValue(o) as double?, Longitude: o.GetType().GetProperty("Longitude")?.GetValue(o) as double?))
+				.Where(place => place.Latitude.HasValue && place.Longitude.HasValue)
+				.Select(place => (place.Latitude.Value, place.Longitude.Value)).ToList();
+			if (places.Count != 2)
+				return;
+			double km = Math.Ceiling(WebApiStandIn.DistanceKm(places[0].Latitude, places[0].Longitude, places[1].Latitude, places[1].Longitude) * WebApiStandIn.RoadFactor);
+			foreach (Member distance in Member.Of(output.GetType()).Where(m => m.CanWrite && m.Name.EndsWith("Distance") && IsScalar(m.PropertyType) && m.PropertyType != typeof(string)))
+				distance.SetValue(output, Convert.ChangeType(km, Nullable.GetUnderlyingType(distance.PropertyType) ?? distance.PropertyType));
 		}
 
 		/// <summary>The maintenance screens' table data: the stored rows of the type the table name names, as a DataTable written to XML bytes (null for no such type).</summary>

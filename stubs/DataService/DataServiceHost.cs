@@ -38,7 +38,7 @@ namespace JalneNia.StandIn
 			Address = address.EndsWith("/") ? address : address + "/";
 			Store = store ?? new DataStore();
 			Executor = new ContractExecutor(Store);
-			m_WebApi = new WebApiStandIn();
+			m_WebApi = new WebApiStandIn(Store);
 			var uri = new Uri(Address);
 			m_Listener.Prefixes.Add(uri.GetLeftPart(UriPartial.Authority) + "/");
 			m_Listener.Start();

@@ -38,11 +38,13 @@ namespace JalneNia.Tests
 		{
 			using (var service = new StandInService().WithCache())
 			{
-				var suburb = new Suburb { Code = "2000", Description = "Sydney", RefState = 2 };
+				var suburb = new Suburb { Code = "2026", Description = "Bondi", RefState = 2 };
 				service.Provider.SaveSuburb(suburb, 4);
 				service.Provider.SaveSuburb(new Suburb { Code = "3000", Description = "Melbourne", RefState = 9 }, null);
 
-				Assert.Equal("Sydney", service.Provider.GetSuburbListByState(2).Single().Description);
+				List<string> nsw = service.Provider.GetSuburbListByState(2).Select(s => s.Description).ToList();
+				Assert.Contains("Bondi", nsw);
+				Assert.DoesNotContain("Melbourne", nsw);
 				Assert.Empty(service.Provider.GetSuburbListByState(null));
 				Assert.Equal("NSW", service.Provider.GetSuburbListBySuburbId(suburb.Id.Value).Single().State.Code);
 

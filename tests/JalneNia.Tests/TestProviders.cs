@@ -61,6 +61,12 @@ namespace JalneNia.Tests
 			return this;
 		}
 
+		/// <summary>The address of one of the stand-in's web APIs.</summary>
+		public string Api(string path)
+		{
+			return new Uri(new Uri(Host.Address), "/api/" + path).ToString();
+		}
+
 		/// <summary>Stores the reference rows of seed.json.</summary>
 		public StandInService WithSeed()
 		{
