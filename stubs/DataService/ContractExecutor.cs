@@ -34,9 +34,13 @@ namespace JalneNia.StandIn
 		/// <summary>The last contract executed, as it arrived.</summary>
 		public DataExchangeContract LastContract { get; private set; }
 
+		/// <summary>How many contracts were executed.</summary>
+		public int ExecutedCount { get; private set; }
+
 		public void Execute(DataExchangeContract contract)
 		{
 			LastContract = contract;
+			ExecutedCount++;
 			Type contractType = contract.GetType();
 			Type outputType = contractType.GetNestedType("OutputData");
 			OutputDataA output = outputType == null || outputType.IsAbstract ? null : (OutputDataA)Activator.CreateInstance(outputType);

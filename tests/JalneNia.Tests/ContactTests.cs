@@ -55,6 +55,10 @@ namespace JalneNia.Tests
 				Assert.NotEqual(contact.Id, student.Id);
 				Assert.Equal(student.Id, service.Provider.GetStudentByClient(700, null, null, null).Single().Id);
 
+				var parentOnly = new Contact { FirstName = "Guardian", RefClient = 700 };
+				service.Provider.SaveStudentContact(parentOnly, null);
+				Assert.True(parentOnly.Id > contact.Id);
+
 				Assert.Equal(student.Id, service.Provider.DeleteStudentContract(student.Id.Value).DeletedId);
 				Assert.Null(service.Provider.GetStudentByClient(700, null, null, null));
 			}

@@ -58,6 +58,7 @@ namespace JalneNia.Tests
 
 				Contractor listed = service.Provider.GetContractorList(contractor.Id, true, sydney).Single();
 				Assert.Same(sydney, listed.Port);
+				Assert.Empty(service.Provider.GetContractorList(4040, true, sydney));
 				Assert.Equal("Lee", listed.ChauffeurList.Single().FirstName);
 
 				var deduction = new ContractorStandardDeduction { RefContractor = contractor.Id.Value, RefPort = 1, PaymentAmount = 25m };

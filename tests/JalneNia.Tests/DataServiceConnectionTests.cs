@@ -45,5 +45,27 @@ namespace JalneNia.Tests
 				Assert.IsAssignableFrom<System.ServiceModel.CommunicationException>(warning.InnerException);
 			}
 		}
+	
+		[Fact]
+		public void ServerErrorNamedAsHandledIsRepeatedBeforeItReachesTheCaller()
+		{
+			SLib.CommonSettings usual = SLib.CommonSettings.Instance;
+			SLib.CommonSettings.Instance = new SLib.AppSettings { CounterRepeatQuery = 3, HandledExceptions = "deadlock~object reference" };
+			try
+			{
+				using (var service = new StandInService())
+				{
+					Assert.Throws<ServerSideException>(() => service.Provider.SaveZone(null));
+					Assert.Equal(3, service.Host.Executor.ExecutedCount);
+
+					Assert.Throws<WarningException>(() => service.Provider.PurgeCreditCard(404));
+					Assert.Equal(4, service.Host.Executor.ExecutedCount);
+				}
+			}
+			finally
+			{
+				SLib.CommonSettings.Instance = usual;
+			}
+		}
 	}
 }
