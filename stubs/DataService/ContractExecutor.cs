@@ -83,11 +83,8 @@ namespace JalneNia.StandIn
 				.Select(p => new { p.Name, Value = p.GetValue(contract) })
 				.Where(input => IsGiven(input.Value))
 				.ToDictionary(input => input.Name, input => input.Value);
-			foreach (Member property in inputs.Where(p => p.PropertyType == typeof(byte[])))
-			{
-				if (property.GetValue(contract) != null)
-					scalars.Add(property.Name, property.GetValue(contract));
-			}
+			foreach (var bytes in values.Where(input => input.Value is byte[]))
+				scalars.Add(bytes.Key, bytes.Value);
 			foreach (object filter in inputs.Where(p => IsFilterObject(p.PropertyType)).Select(p => p.GetValue(contract)).Where(value => value != null))
 			{
 				foreach (PropertyInfo property in filter.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => IsScalar(p.PropertyType) && p.GetIndexParameters().Length == 0))
@@ -167,9 +164,10 @@ namespace JalneNia.StandIn
 					}
 					else if (deletes || !(row is BaseClass))
 					{
-						if (!m_Store.Rows(row.GetType()).Any(stored => stored.GetType() == row.GetType() && DataStore.GetId(stored) == DataStore.GetId(row)))
+						List<object> stored = m_Store.Rows(row.GetType()).Where(same => same.GetType() == row.GetType() && DataStore.GetId(same) == DataStore.GetId(row)).ToList();
+						if (stored.Count == 0)
 							throw new AnticipatedException($"{row.GetType().Name} {DataStore.GetId(row)} does not exist.");
-						m_Store.Rows(row.GetType()).Where(stored => stored.GetType() == row.GetType() && DataStore.GetId(stored) == DataStore.GetId(row)).ToList().ForEach(stored => m_Store.Remove(stored));
+						stored.ForEach(same => m_Store.Remove(same));
 					}
 					else
 					{
@@ -179,7 +177,7 @@ namespace JalneNia.StandIn
 					touched.Add(row);
 				}
 				// A row that refers to another new row by its temporary negative id gets the id that row was saved under.
-				foreach (object row in touched.Where(row => writes))
+				foreach (object row in writes ? touched : new List<object>())
 				{
 					foreach (PropertyInfo reference in row.GetType().GetProperties().Where(p => p.Name.StartsWith("Ref") && p.CanWrite && (p.PropertyType == typeof(long?) || p.PropertyType == typeof(long))))
 					{
