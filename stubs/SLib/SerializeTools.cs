@@ -45,15 +45,6 @@ namespace SLib.ProtoTools
 			}
 		}
 
-		public static byte[] GetSerializedObject<T>(this T value)
-		{
-			using (var stream = new MemoryStream())
-			{
-				Serializer.Serialize(stream, value);
-				return stream.ToArray();
-			}
-		}
-
 		public static T GetDeserializedObject<T>(this byte[] bytes)
 		{
 			if (bytes == null)

@@ -46,11 +46,6 @@ namespace SLib
 			return this.FirstOrDefault(item => HasId(item, id));
 		}
 
-		public T FindById(long? id)
-		{
-			return GetById(id);
-		}
-
 		object ITDList.FindById(long? id)
 		{
 			return GetById(id);
