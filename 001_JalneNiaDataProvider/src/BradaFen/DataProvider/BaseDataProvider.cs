@@ -159,7 +159,7 @@ namespace JalneNia.DataProvider
 					{
 						currentClient.Open();
 					}
-					int counterRepeats = m_Settings.CounterRepeatQuery;
+					int counterRepeats = Math.Max(1, m_Settings.CounterRepeatQuery);
 
 					while (counterRepeats > 0)
 					{
