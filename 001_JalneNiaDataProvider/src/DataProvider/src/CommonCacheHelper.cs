@@ -674,10 +674,11 @@ namespace JalneNia.DataProvider
 
                 var permission = existingObj as UserPermission;
 
-                //__ Update ALL userroles instead of 1 role only
+                //__ Update ALL userroles holding it instead of 1 role only
                 foreach (var role in m_CommonCache.UserRoleList)
                 {
-                    role.UserPermissionList.AddUnique(permission);
+                    if (role.UserPermissionList.ContainsKey(permission.Id))
+                        role.UserPermissionList.AddUnique(permission);
                 }
             }
             else if (existingType == typeof(UserRole))
