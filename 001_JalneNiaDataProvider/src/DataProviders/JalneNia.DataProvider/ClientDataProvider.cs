@@ -127,7 +127,7 @@ namespace JalneNia.DataProvider
                                                                              bookingData.Booking.SundryTotal ?? 0.00M,
                                                                              bookingData.Booking.LevyAmount ?? 0.00M,
                                                                              bookingData.Booking.CostOffload ?? 0.00M);
-                    bookingData.BookingSundryList.ForEach(bs => { bs.PreviousAmount = bs.Amount; });
+                    bookingData.BookingSundryList?.ForEach(bs => { bs.PreviousAmount = bs.Amount; });
                 }
             }
             return bookingData;
