@@ -22,7 +22,7 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                return m_OffloadZoneList ?? new TDList<OffloadZone>();
+                return m_OffloadZoneList ?? (m_OffloadZoneList = new TDList<OffloadZone>());
             }
             set
             {
