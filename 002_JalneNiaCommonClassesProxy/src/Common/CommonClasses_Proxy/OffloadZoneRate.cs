@@ -108,7 +108,8 @@ namespace JalneNia.CommonClasses
         {
             var actualObjectGeneric = (OffloadZoneRate)actualObject;
             this.OffloadZone = actualObjectGeneric.OffloadZone;
-            this.OffloadZoneRateSet = actualObjectGeneric.OffloadZoneRateSet;
+            this.m_OffloadZoneRateSet = actualObjectGeneric.OffloadZoneRateSet;
+            this.RefOffloadZoneRateSet = actualObjectGeneric.RefOffloadZoneRateSet;
             this.VehicleType = actualObjectGeneric.VehicleType;
             this.FlatRate = actualObjectGeneric.FlatRate;
             this.WaitingTimeRate = actualObjectGeneric.WaitingTimeRate;
@@ -122,6 +123,7 @@ namespace JalneNia.CommonClasses
             this.MidnightSurcharge = actualObjectGeneric.MidnightSurcharge;
             this.MidnightFlatRate = actualObjectGeneric.MidnightFlatRate;
             this.BaseReturnRate = actualObjectGeneric.BaseReturnRate;
+            this.OffloadCost = actualObjectGeneric.OffloadCost;
             
             base.Merge(actualObject);
         }
