@@ -108,6 +108,14 @@ namespace JalneNia.CommonClasses
             this.Email                  = supplier.Email;
             this.IsInternational        = supplier.IsInternational;
             this.IsPrimary              = supplier.IsPrimary;
+            this.ActiveStartDate        = supplier.ActiveStartDate;
+            this.ActiveEndDate          = supplier.ActiveEndDate;
+            this.AbnNumber              = supplier.AbnNumber;
+            this.SupplierBankAccountId  = supplier.SupplierBankAccountId;
+            this.SupplierBankAccountBSB = supplier.SupplierBankAccountBSB;
+            this.SupplierBankAccountAccountName   = supplier.SupplierBankAccountAccountName;
+            this.SupplierBankAccountAccountNumber = supplier.SupplierBankAccountAccountNumber;
+            this.IsBankDetailsModified  = supplier.IsBankDetailsModified;
 
             base.Merge(actualObject);
         }
