@@ -53,6 +53,8 @@ namespace JalneNia.CommonClasses
             AccountNo = actualManualInvoiceData.AccountNo;
             DateGenerated = actualManualInvoiceData.DateGenerated;
             RefManualInvoiceType = actualManualInvoiceData.RefManualInvoiceType;
+            JournalAdjustmentId = actualManualInvoiceData.JournalAdjustmentId;
+            ReceiptID = actualManualInvoiceData.ReceiptID;
             base.Merge(actualManualInvoiceData);
         }
 
