@@ -54,7 +54,7 @@ namespace JalneNia.CommonClasses
             ClientDescrption = actualMultiBooking.ClientDescrption;
             DOW = actualMultiBooking.DOW;
             Comments = actualMultiBooking.Comments;
-            Frequency = actualMultiBooking.Frequency;
+            m_Frequency = actualMultiBooking.Frequency;
         }
 
         public override void Merge(BaseClass actualObject)
