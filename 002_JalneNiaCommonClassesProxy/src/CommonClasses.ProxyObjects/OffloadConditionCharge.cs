@@ -102,11 +102,11 @@ namespace JalneNia.CommonClasses
         public override void Merge(BaseClass actualObject)
         {
             var actualOffloadConditionCharge = (OffloadConditionCharge)actualObject;
-            VehicleType = actualOffloadConditionCharge.VehicleType;
-            OffloadConditionChargeSet = actualOffloadConditionCharge.OffloadConditionChargeSet;
-            Suburb1 = actualOffloadConditionCharge.Suburb1;
-            Suburb2 = actualOffloadConditionCharge.Suburb2;
-            Port = actualOffloadConditionCharge.Port;
+            m_VehicleType = actualOffloadConditionCharge.m_VehicleType;
+            m_OffloadConditionChargeSet = actualOffloadConditionCharge.m_OffloadConditionChargeSet;
+            m_Suburb1 = actualOffloadConditionCharge.m_Suburb1;
+            m_Suburb2 = actualOffloadConditionCharge.m_Suburb2;
+            m_Port = actualOffloadConditionCharge.m_Port;
             RefOffloadConditionChargeSet = actualOffloadConditionCharge.RefOffloadConditionChargeSet;
             RefSuburb1 = actualOffloadConditionCharge.RefSuburb1;
             RefSuburb2 = actualOffloadConditionCharge.RefSuburb2;
