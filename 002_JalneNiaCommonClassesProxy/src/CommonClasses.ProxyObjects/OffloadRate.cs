@@ -136,8 +136,10 @@ namespace JalneNia.CommonClasses
         {
             var actualOffloadRate = (OffloadRate)actualObject;
             VehicleType = actualOffloadRate.VehicleType;
-            OffloadRateSet = actualOffloadRate.OffloadRateSet;
-            Port = actualOffloadRate.Port;
+            m_OffloadRateSet = actualOffloadRate.OffloadRateSet;
+            RefOffloadRateSet = actualOffloadRate.RefOffloadRateSet;
+            m_Port = actualOffloadRate.Port;
+            RefPort = actualOffloadRate.RefPort;
             BaseDistance = actualOffloadRate.BaseDistance;
             FlagFallRate = actualOffloadRate.FlagFallRate;
             WaitingTimeRate = actualOffloadRate.WaitingTimeRate;
@@ -157,6 +159,7 @@ namespace JalneNia.CommonClasses
             PierWaitingTime = actualOffloadRate.PierWaitingTime;
             OtherWaitingTime = actualOffloadRate.OtherWaitingTime;
             MidnightHourlyRate = actualOffloadRate.MidnightHourlyRate;
+            OffloadPercentage = actualOffloadRate.OffloadPercentage;
             base.Merge(actualObject);
         }
     }
