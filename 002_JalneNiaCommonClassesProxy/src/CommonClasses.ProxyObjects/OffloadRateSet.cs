@@ -40,7 +40,8 @@ namespace JalneNia.CommonClasses
         public override void Merge(BaseClass actualObject)
         {
             var actualOffloadRateSet = (OffloadRateSet)actualObject;
-            OffloadRateKey = actualOffloadRateSet.OffloadRateKey;
+            m_OffloadRateKey = actualOffloadRateSet.m_OffloadRateKey;
+            RefOffloadRateKey = actualOffloadRateSet.RefOffloadRateKey;
             StartDate = actualOffloadRateSet.StartDate;
             EndDate = actualOffloadRateSet.EndDate;
             base.Merge(actualObject);
