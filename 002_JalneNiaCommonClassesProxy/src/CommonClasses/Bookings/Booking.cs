@@ -1528,7 +1528,7 @@ namespace JalneNia.CommonClasses
                 }
                 else if (this.Vehicle != null && this.RefVehicle != this.Vehicle.Id)
                 {
-                    this.Vehicle = null;
+                    this.m_Vehicle = null;
                 }
             }
             else
@@ -1544,7 +1544,7 @@ namespace JalneNia.CommonClasses
                 }
                 else if (this.VehicleTypeRequest != null && this.RefVehicleTypeRequest != this.VehicleTypeRequest.Id)
                 {
-                    this.VehicleTypeRequest = null;
+                    this.m_VehicleTypeRequest = null;
                 }
             }
             else
@@ -1560,7 +1560,7 @@ namespace JalneNia.CommonClasses
                 }
                 else if (this.VehicleRequest != null && this.RefVehicleRequest != this.VehicleRequest.Id)
                 {
-                    this.VehicleRequest = null;
+                    this.m_VehicleRequest = null;
                 }
             }
             else
@@ -1738,7 +1738,6 @@ namespace JalneNia.CommonClasses
             this.MasterBooking = null;
 
             this.m_UndispatchedGridType = null;
-            this.PaymentType = null;
             this.m_Region = null;
             this.m_Brand = null;
 
