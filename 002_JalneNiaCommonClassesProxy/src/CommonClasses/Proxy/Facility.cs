@@ -71,6 +71,8 @@ namespace JalneNia.CommonClasses
             Latitude = thisObject.Latitude;
             RefFacilityType = thisObject.RefFacilityType;
             IsHotel = thisObject.IsHotel;
+            Instruction = thisObject.Instruction;
+            IsUQFacility = thisObject.IsUQFacility;
             EmailId = thisObject.EmailId;
 
             base.Merge(actualObject);
