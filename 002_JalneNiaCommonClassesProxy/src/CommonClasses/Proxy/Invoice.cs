@@ -286,7 +286,7 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                return (RefStatementType == 1) ? StatementBalance.Value : BalanceLessDiscount;
+                return (RefStatementType == 1) ? StatementBalance.GetValueOrDefault() : BalanceLessDiscount;
             }
         }
 
@@ -294,7 +294,7 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                return (StatementBalance_Dis + TotalAgeAmount) ?? 0;
+                return StatementBalance_Dis + (TotalAgeAmount ?? 0);
             }
         }
 
@@ -460,7 +460,7 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                return (TotalStatementBalance + DebitAdjustmentsValue - CashReceivedValue - PaymentReceivedValue - CreditAdjustmentsValue) ?? 0;
+                return (TotalStatementBalance ?? 0) + DebitAdjustmentsValue - CashReceivedValue - PaymentReceivedValue - CreditAdjustmentsValue;
             }
 
         }
