@@ -194,6 +194,11 @@ namespace JalneNia.CommonClasses
             this.ReceiptNumber = updatedObject.ReceiptNumber;
             this.LevyAmount = updatedObject.LevyAmount;
             this.DiscountAmount = updatedObject.DiscountAmount;
+            this.PaymentRefund = updatedObject.PaymentRefund;
+            this.PaymentType = updatedObject.PaymentType;
+            this.RefPaymentType = updatedObject.RefPaymentType;
+            this.CurrencyCode = updatedObject.CurrencyCode;
+            this.ClientAddress = updatedObject.ClientAddress;
             this.RefBookingStatus = updatedObject.RefBookingStatus;
             base.Merge(actualObject);
         }
