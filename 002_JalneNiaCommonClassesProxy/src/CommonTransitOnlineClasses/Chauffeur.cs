@@ -123,10 +123,12 @@ namespace JalneNia.CommonClasses
             this.Contractor = updatedObject.Contractor;
             this.Suburb = updatedObject.Suburb;
             this.ChauffeurStatus = updatedObject.ChauffeurStatus;
+            this.Region = updatedObject.Region;
             this.SensitivityLevel = updatedObject.SensitivityLevel;
             this.RefContractor = updatedObject.RefContractor;
             this.RefSuburb = updatedObject.RefSuburb;
             this.RefChauffeurStatus = updatedObject.RefChauffeurStatus;
+            this.RefRegion = updatedObject.RefRegion;
             this.FirstName = updatedObject.FirstName;
             this.LastName = updatedObject.LastName;
             this.LicenseNo = updatedObject.LicenseNo;
@@ -157,6 +159,11 @@ namespace JalneNia.CommonClasses
             this.IsOnBoardDocumentsCompleted = updatedObject.IsOnBoardDocumentsCompleted;
             this.IsEDocsSigned = updatedObject.IsEDocsSigned;
             this.BabySeatTraining = updatedObject.BabySeatTraining;
+            this.PoliceCheckDate = updatedObject.PoliceCheckDate;
+            this.WWCDate = updatedObject.WWCDate;
+            this.MedicalCertificateDate = updatedObject.MedicalCertificateDate;
+            this.RedZoneAuthorised = updatedObject.RedZoneAuthorised;
+            this.ExternalIdBC = updatedObject.ExternalIdBC;
             base.Merge(actualObject);
         }
 
