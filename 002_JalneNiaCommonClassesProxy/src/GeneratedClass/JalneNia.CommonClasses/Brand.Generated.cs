@@ -50,8 +50,9 @@ namespace JalneNia.CommonClasses
                     if (m_LogoImageFull == null && Logo != null)
                     {
                         using (var logoStream = new MemoryStream(Logo))
+                        using (var logoImage = new Bitmap(logoStream))
                         {
-                            m_LogoImageFull = new Bitmap(logoStream);
+                            m_LogoImageFull = new Bitmap(logoImage);
                         }
                     }
                 }
@@ -104,9 +105,14 @@ namespace JalneNia.CommonClasses
             this.PostAddressLine2 = objectToMerge.PostAddressLine2;
             this.LogoIcon = objectToMerge.LogoIcon;
             this.Logo = objectToMerge.Logo;
+            this.m_LogoImageFull = null;
             this.BrandUrl = objectToMerge.BrandUrl;
             this.PhoneNo = objectToMerge.PhoneNo;
             this.SMSAbbreviation = objectToMerge.SMSAbbreviation;
+            this.TermsConditions = objectToMerge.TermsConditions;
+            this.LogoUrl = objectToMerge.LogoUrl;
+            this.LogoThumbnailUrl = objectToMerge.LogoThumbnailUrl;
+            this.LogoBackgroundUrl = objectToMerge.LogoBackgroundUrl;
             base.Merge(actualObject);
         }
         #endregion
