@@ -56,6 +56,11 @@ namespace JalneNia.CommonClasses
         {
             var objectToMerge = (BrandPort)actualObject;
             this.RefBrand = objectToMerge.RefBrand;
+            this.RefPort = objectToMerge.RefPort;
+            this.PortEmail = objectToMerge.PortEmail;
+            this.PortPhone = objectToMerge.PortPhone;
+            this.FaxNo = objectToMerge.FaxNo;
+            this.Certificate = objectToMerge.Certificate;
             this.MerchantId = objectToMerge.MerchantId;
             this.MerchantUser = objectToMerge.MerchantUser;
             this.MerchantPassword = objectToMerge.MerchantPassword;
