@@ -53,9 +53,9 @@ namespace JalneNia.CommonClasses
             }
         }
 
-        public DateTime StartDateTime { get { return Convert.ToDateTime(string.Format("{0}-{1}-{2} {3}", StartDate.Day, StartDate.Month, StartDate.Year, this.StartTime.HasValue ? StartTime.Value.TimeOfDay : TimeSpan.Parse("00:00"))); } }
+        public DateTime StartDateTime { get { return new DateTime(StartDate.Year, StartDate.Month, StartDate.Day).Add(this.StartTime.HasValue ? StartTime.Value.TimeOfDay : TimeSpan.Parse("00:00")); } }
 
-        public DateTime EndDateTime { get { return Convert.ToDateTime(string.Format("{0}-{1}-{2} {3}", EndDate.Day, EndDate.Month, EndDate.Year, this.EndTime.HasValue ? EndTime.Value.TimeOfDay : TimeSpan.Parse("00:00"))); } }
+        public DateTime EndDateTime { get { return new DateTime(EndDate.Year, EndDate.Month, EndDate.Day).Add(this.EndTime.HasValue ? EndTime.Value.TimeOfDay : TimeSpan.Parse("00:00")); } }
 
         public override void Merge(BaseClass actualObject)
         {
