@@ -61,8 +61,10 @@ namespace JalneNia.CommonClasses
         {
             var o = (ApplicableLevy)actualObject;
 
-            this.Port = o.Port;
-            this.VehicleType = o.VehicleType;
+            this.m_Port = o.m_Port;
+            this.RefPort = o.RefPort;
+            this.m_VehicleType = o.m_VehicleType;
+            this.RefVehicleType = o.RefVehicleType;
 
             base.Merge(actualObject);
         }
