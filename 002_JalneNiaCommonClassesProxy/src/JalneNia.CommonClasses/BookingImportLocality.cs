@@ -238,7 +238,7 @@ namespace JalneNia.CommonClasses
                             "^",
                             CleanDbString(Code),
                             CleanDbString(s),
-                            IsPickup.Value ? 1 : 2,
+                            IsPickup.HasValue ? (IsPickup.Value ? 1 : 2).ToString() : "",
                             TimeFrom.HasValue ? TimeFrom.Value.ToString("HH:mm") : "",
                             PaxNamesDisplay);
                     }
@@ -249,7 +249,7 @@ namespace JalneNia.CommonClasses
                         "^",
                         CleanDbString(Code),
                         string.Empty,
-                        IsPickup.Value ? 1 : 2,
+                        IsPickup.HasValue ? (IsPickup.Value ? 1 : 2).ToString() : "",
                         TimeFrom.HasValue ? TimeFrom.Value.ToString("HH:mm") : "",
                         PaxNamesDisplay);
                 }
@@ -285,7 +285,7 @@ namespace JalneNia.CommonClasses
 
         private string CleanDbString(object obj)
         {
-            return obj.ToString().Replace("~", " ").Replace("^", " ").Replace(";", " ");
+            return (obj?.ToString() ?? string.Empty).Replace("~", " ").Replace("^", " ").Replace(";", " ");
         }
 
         public string PassengerNameDelimited => BuildPaxNameString();
