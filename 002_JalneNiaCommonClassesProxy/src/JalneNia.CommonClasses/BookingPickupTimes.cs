@@ -20,9 +20,11 @@ namespace JalneNia.CommonClasses
 
         public override void Merge(BaseClass actualObject)
         {
+            base.Merge(actualObject);
             var original = (BookingPickupTimes)actualObject;
             this.RefBooking = original.RefBooking;
             this.PickupTime = original.PickupTime;
+            this.SlotNo = original.SlotNo;
         }
 
     }
