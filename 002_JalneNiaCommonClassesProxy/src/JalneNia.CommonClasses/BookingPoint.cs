@@ -75,8 +75,9 @@ namespace JalneNia.CommonClasses
         {
             var original = (BookingPoint)actualObject;
             this.Booking = original.Booking;
-            this.BookingPointType = original.BookingPointType;
+            this.m_BookingPointType = original.BookingPointType;
             this.Facility = original.Facility;
+            this.TravelClass = original.TravelClass;
             this.Suburb = original.Suburb;
             this.FacilityMeetingPoint = original.FacilityMeetingPoint;
 
@@ -98,6 +99,10 @@ namespace JalneNia.CommonClasses
             this.SuburbRefState = original.SuburbRefState;
             this.RefFacilityMeetingPoint = original.RefFacilityMeetingPoint;
             this.DelayedPickUp = original.DelayedPickUp;
+            this.RefTravelClass = original.RefTravelClass;
+            this.LegNo = original.LegNo;
+            this.RefAirline = original.RefAirline;
+            this.AddressUnit = original.AddressUnit;
             base.Merge(actualObject);
         }
 
