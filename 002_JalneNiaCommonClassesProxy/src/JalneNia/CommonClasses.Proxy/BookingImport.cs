@@ -170,8 +170,8 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                if (_LocalityList.Count < 2) return null;
-                return _LocalityList.Take(_LocalityList.Count - 1).Skip(1).ToList();
+                if (LocalityList.Count < 2) return null;
+                return LocalityList.Take(LocalityList.Count - 1).Skip(1).ToList();
             }
         }
         #region Locality Properties
@@ -227,7 +227,7 @@ namespace JalneNia.CommonClasses
             set { SetLocalityCodeFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name, value); }
         }
         public string LocalityTimeFromDisplay03 { get { return (GetLocalityTimeFromDisplayFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
-        public string LocalityAddress03 { get { return (GetLocalityDescriptionFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
+        public string LocalityAddress03 { get { return (GetLocalityAddressFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
         public string LocalityNotes03 { get { return (GetLocalityNotesFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
         public string PaxNamesDisplay03 { get { return (GetLocalityPaxNamesDisplayFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
         public string PaxNames03 { get { return (GetLocalityPaxNamesFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
@@ -239,7 +239,7 @@ namespace JalneNia.CommonClasses
             set { SetLocalityCodeFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name, value); }
         }
         public string LocalityTimeFromDisplay04 { get { return (GetLocalityTimeFromDisplayFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
-        public string LocalityAddress04 { get { return (GetLocalityDescriptionFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
+        public string LocalityAddress04 { get { return (GetLocalityAddressFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
         public string LocalityNotes04 { get { return (GetLocalityNotesFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
         public string PaxNamesDisplay04 { get { return (GetLocalityPaxNamesDisplayFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
         public string PaxNames04 { get { return (GetLocalityPaxNamesFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
@@ -251,7 +251,7 @@ namespace JalneNia.CommonClasses
             set { SetLocalityCodeFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name, value); }
         }
         public string LocalityTimeFromDisplay05 { get { return (GetLocalityTimeFromDisplayFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
-        public string LocalityAddress05 { get { return (GetLocalityDescriptionFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
+        public string LocalityAddress05 { get { return (GetLocalityAddressFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
         public string LocalityNotes05 { get { return (GetLocalityNotesFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
         public string PaxNamesDisplay05 { get { return (GetLocalityPaxNamesDisplayFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
         public string PaxNames05 { get { return (GetLocalityPaxNamesFromCurrentMethodName(System.Reflection.MethodBase.GetCurrentMethod().Name)); } }
@@ -283,39 +283,39 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                return LastLocality.Description;
+                return LastLocality?.Description;
             }
         }
         public string DropOffLocalityCode
         {
             get
             {
-                return LastLocality.Code;
+                return LastLocality?.Code;
             }
             set
             {
-                LastLocality.Code = value;
+                if (LastLocality != null) LastLocality.Code = value;
             }
         }
         public string DropOffLocalityTimeFromDisplay
         {
             get
             {
-                return LastLocality.TimeFromDisplay;
+                return LastLocality?.TimeFromDisplay;
             }
         }
         public string DropOffLocalityAddress
         {
             get
             {
-                return LastLocality.Description;
+                return LastLocality?.AddressData?.AddressToString;
             }
         }
         public string DropOffLocalityNotes
         {
             get
             {
-                return LastLocality.Notes;
+                return LastLocality?.Notes;
             }
         }
 
@@ -441,7 +441,7 @@ namespace JalneNia.CommonClasses
             }
             if (MandatoryFlagNoOfPax)
             {
-                if (NoOfPax == 0)
+                if (!NoOfPax.HasValue || NoOfPax == 0)
                 {
                     AppendErrorMessage(string.Format("# of Pax: no passengers"));
                 }
@@ -650,7 +650,7 @@ namespace JalneNia.CommonClasses
         #endregion
         public int NoOfLegs
         {
-            get => _LocalityList.Count - 2;
+            get => Math.Max(0, LocalityList.Count - 2);
         }
     }
 }
