@@ -153,6 +153,7 @@ namespace JalneNia.CommonClasses
         {
             CreditCard objectToMerge = (CreditCard)actualObject;
             this.ContactTitle = objectToMerge.ContactTitle;
+            this.RefTitle = objectToMerge.RefTitle;
             this.Email = objectToMerge.Email;
             this.IsRequiredTaxInvoice = objectToMerge.IsRequiredTaxInvoice;
             this.NameOnCard = objectToMerge.NameOnCard;
