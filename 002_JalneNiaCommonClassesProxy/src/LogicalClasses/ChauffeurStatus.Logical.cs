@@ -24,8 +24,9 @@ namespace JalneNia.CommonClasses
                     if ((this.m_Image == null) && (this.m_Icon != null))
                     {
                         using (var iconStream = new MemoryStream(this.m_Icon))
+                        using (var loadedImage = new Bitmap(iconStream))
                         {
-                            this.m_Image = new Bitmap(iconStream);
+                            this.m_Image = new Bitmap(loadedImage);
                         }
 
                         if (this.m_Image != null)
@@ -78,6 +79,7 @@ namespace JalneNia.CommonClasses
         {
             var objectToMerge = (ChauffeurStatus)actualObject;
             this.Icon = objectToMerge.Icon;
+            this.m_Image = null;
             base.Merge(actualObject);
         }
         #endregion
