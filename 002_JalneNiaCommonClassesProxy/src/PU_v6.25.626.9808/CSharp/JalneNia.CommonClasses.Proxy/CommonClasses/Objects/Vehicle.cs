@@ -509,7 +509,17 @@ namespace JalneNia.CommonClasses
 
             VSLNumber = actualItem.VSLNumber;
             VSLStartDate = actualItem.VSLStartDate;
+            VSLEndDate = actualItem.VSLEndDate;
             RefSensitivityLevel = actualItem.RefSensitivityLevel;
+
+            Region = actualItem.Region;
+            RefRegion = actualItem.RefRegion;
+            RefPort = actualItem.RefPort;
+            VacantFrom = actualItem.VacantFrom;
+            FontColour = actualItem.FontColour;
+            ContractorDescription = actualItem.ContractorDescription;
+            BrandDescription = actualItem.BrandDescription;
+            VehicleTypeDescription = actualItem.VehicleTypeDescription;
 
             ContractorCode = actualItem.ContractorCode;
             AllowSendReviewSMS = actualItem.AllowSendReviewSMS;
