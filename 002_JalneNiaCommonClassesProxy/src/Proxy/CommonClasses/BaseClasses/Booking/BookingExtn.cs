@@ -13,6 +13,7 @@ namespace JalneNia.CommonClasses
 		
 		public override void Merge(BaseClass actualObject)
 		{
+			base.Merge(actualObject);
 			BookingExtn o = (BookingExtn)actualObject;
 			this.RefBooking = o.RefBooking;
 			this.BookerEmailNotification = o.BookerEmailNotification;
