@@ -827,6 +827,13 @@ namespace JalneNia.CommonClasses
 			ConditionChargeKeyDsc = pClient.ConditionChargeKeyDsc;
 			RateKeyDescription = pClient.RateKeyDescription;
 			IsShowUnder18Flag = pClient.IsShowUnder18Flag;
+			CurrencyCode = pClient.CurrencyCode;
+			ContactNumber = pClient.ContactNumber;
+			StatementType = pClient.StatementType;
+			RefStatementType = pClient.RefStatementType;
+			StatementTypeDescription = pClient.StatementTypeDescription;
+			MarketSector = pClient.MarketSector;
+			RefMarketSector = pClient.RefMarketSector;
 			base.Merge(actualObject);
 		}
 
