@@ -61,8 +61,9 @@ namespace JalneNia.CommonClasses
                     if (this.Icon != null && this.Icon.Length != 0)
                     {
                         using (MemoryStream memoryStream = new MemoryStream(this.Icon))
+                        using (Bitmap loadedImage = new Bitmap(memoryStream))
                         {
-                            this.m_Image = new Bitmap(memoryStream);
+                            this.m_Image = new Bitmap(loadedImage);
                         }
                     }
                 }
@@ -126,9 +127,15 @@ namespace JalneNia.CommonClasses
         {
             var refObject = (VehicleType)actualObject;
             Icon = refObject.Icon;
+            m_Image = null;
             Colour = refObject.Colour;
             VehicleLevel = refObject.VehicleLevel;
             IsLevyApplied = refObject.IsLevyApplied;
+            FontColour = refObject.FontColour;
+            SeatCapacity = refObject.SeatCapacity;
+            SequenceNumber = refObject.SequenceNumber;
+            IsBus = refObject.IsBus;
+            TollVehicleType = refObject.TollVehicleType;
 
             base.Merge(actualObject);
         }
