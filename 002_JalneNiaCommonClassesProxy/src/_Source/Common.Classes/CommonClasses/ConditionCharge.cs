@@ -123,10 +123,13 @@ namespace JalneNia.CommonClasses
             {
                 var refObject = (ConditionCharge)actualObject;
 
-                VehicleType = refObject.VehicleType;
-                ConditionChargeSet = refObject.ConditionChargeSet;
-                Suburb1 = refObject.Suburb1;
-                Suburb2 = refObject.Suburb2;
+                m_VehicleType = refObject.VehicleType;
+                m_ConditionChargeSet = refObject.ConditionChargeSet;
+                m_Suburb1 = refObject.Suburb1;
+                m_Suburb2 = refObject.Suburb2;
+                m_Port = refObject.Port;
+                RefPort = refObject.RefPort;
+                RefConditionChargeKey = refObject.RefConditionChargeKey;
                 RefConditionChargeSet = refObject.RefConditionChargeSet;
                 RefSuburb1 = refObject.RefSuburb1;
                 RefSuburb2 = refObject.RefSuburb2;
