@@ -18,7 +18,7 @@ namespace JalneNia.CommonClasses
 
         public TDList<ConditionCharge> ConditionChargeList
         {
-            get { return m_ConditionChargeList == null ? new TDList<ConditionCharge>() : m_ConditionChargeList; }
+            get { return m_ConditionChargeList ?? (m_ConditionChargeList = new TDList<ConditionCharge>()); }
             set { m_ConditionChargeList = value; }
         }
 
