@@ -16,7 +16,7 @@ namespace JalneNia.CommonClasses
         #region Properties
         public TDList<ConditionGroupSuburb> ConditionGroupSuburbList
         {
-            get { return m_ConditionGroupSuburbList == null ? new TDList<ConditionGroupSuburb>() : m_ConditionGroupSuburbList; }
+            get { return m_ConditionGroupSuburbList ?? (m_ConditionGroupSuburbList = new TDList<ConditionGroupSuburb>()); }
             set { m_ConditionGroupSuburbList = value; }
         }
         public Port Port
