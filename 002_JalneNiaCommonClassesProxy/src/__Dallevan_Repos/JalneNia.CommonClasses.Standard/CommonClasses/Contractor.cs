@@ -76,7 +76,7 @@ namespace JalneNia.CommonClasses
             TelematrixFee = refObject.TelematrixFee;
             Email = refObject.Email;
             ComputeContractorPay = refObject.ComputeContractorPay;
-            Port = refObject.Port;
+            m_Port = refObject.Port;
             AdminCode = refObject.AdminCode;
             BSBNumber = refObject.BSBNumber;
             ContractorAccountNumber = refObject.ContractorAccountNumber;
