@@ -49,5 +49,16 @@ namespace JalneNia.Tests
 				Assert.Equal("Unknown flight", Assert.Single(service.Provider.GetRejectReportList()).Description);
 			}
 		}
+
+		[Fact]
+		public void AddressLocalityIsWrittenAndMissingPaxIsAnError()
+		{
+			var import = new BookingImport { JobNumber = "JQ-3", FlightNo = "JQ502", PickupDate = DateTime.Today };
+			import.AddNextLocality("pickup", true, true).AddressData = new AddressData { Suburb = "Mascot", PostCode = "2020" };
+			Assert.StartsWith("~^^^1^", import.LocalityInfoDelimited);
+
+			import.BuildErrorMessage(true);
+			Assert.Contains("# of Pax: no passengers", import.ErrorMessage);
+		}
 	}
 }

@@ -158,5 +158,44 @@ namespace JalneNia.Tests
 			Assert.NotSame(actual, clone);
 			Assert.Same(actual.BookingPointList, clone.BookingPointList);
 		}
+
+		[Fact]
+		public void ControlledAccountBookingWithoutSundriesLoads()
+		{
+			using (var service = new StandInService().WithCache())
+			{
+				var client = new Client { Description = "Acme", RefPort = 1, IsControlledAccount = true };
+				service.Provider.SaveClient(client);
+				Booking booking = NewBooking(client.Id.Value);
+				booking.QuoteToClient = 80;
+				service.Provider.SaveBooking(booking);
+
+				Booking found = service.Provider.GetBooking(booking.Id, null).Booking;
+				Assert.Equal(80, found.PreviousAmounts.Item1);
+			}
+		}
+
+		[Fact]
+		public void ReallocationMergedIntoTheOpenBookingKeepsItsNewVehicle()
+		{
+			using (var service = new StandInService().WithCache())
+			{
+				var client = new Client { Description = "Acme", RefPort = 1 };
+				service.Provider.SaveClient(client);
+				Booking booking = NewBooking(client.Id.Value);
+				booking.PaymentType = 2;
+				service.Provider.SaveBooking(booking);
+				Booking open = service.Provider.GetBooking(booking.Id, null).Booking;
+				open.Vehicle = new Vehicle { Id = 800, Code = "V800" };
+
+				service.Provider.SaveBookingVehicleAndChauffeur(booking.Id.Value, 700, 900);
+				open.Merge(service.Provider.GetBooking(booking.Id, null).Booking);
+				Assert.Equal(900, open.RefVehicle);
+				Assert.Null(open.Vehicle);
+
+				open.ReleaseResources();
+				Assert.Equal(2, open.PaymentType);
+			}
+		}
 	}
 }

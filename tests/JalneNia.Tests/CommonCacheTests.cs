@@ -80,5 +80,27 @@ namespace JalneNia.Tests
 				Assert.Throws<ArgumentNullException>(() => cache.GetParameterValue(Parameter.Section.Booking, ""));
 			}
 		}
+
+		[Fact]
+		public void ReloadedPermissionJoinsNoOtherRoleAndReloadedContractorKeepsItsPort()
+		{
+			using (var service = new StandInService())
+			{
+				service.Host.Store.Upsert(new Contractor { Id = 41, Code = "C41", RefPort = 1 });
+				service.WithCache();
+				CommonCache cache = CommonCache.GetInstance();
+				CommonCacheHelper.FillReferences(cache.UserRoleList);
+
+				service.Host.Store.Upsert(new UserPermission { Id = 23, Code = "INVOICE", Description = "Invoicing" });
+				service.Provider.ReloadCommonCacheObject(CachedTableEnum.UserPermission, 23);
+				Assert.Equal(new long?[] { 21, 22 }, cache.UserRoleList.GetById(31).UserPermissionList.Select(p => p.Id));
+
+				service.Host.Store.Upsert(new Contractor { Id = 41, Code = "C41", RefPort = 1, PhoneNo = "0299990000" });
+				service.Provider.ReloadCommonCacheObject(CachedTableEnum.Contractor, 41);
+				Contractor contractor = (Contractor)cache.GetCachedList(CachedTableEnum.Contractor).FindById(41);
+				Assert.Equal("0299990000", contractor.PhoneNo);
+				Assert.Equal(1, contractor.RefPort);
+			}
+		}
 	}
 }

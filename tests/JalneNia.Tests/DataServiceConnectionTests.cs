@@ -67,5 +67,25 @@ namespace JalneNia.Tests
 				SLib.CommonSettings.Instance = usual;
 			}
 		}
+
+		[Fact]
+		public void RepeatCountOfZeroStillCallsTheServiceOnce()
+		{
+			SLib.CommonSettings usual = SLib.CommonSettings.Instance;
+			SLib.CommonSettings.Instance = new SLib.AppSettings { CounterRepeatQuery = 0 };
+			try
+			{
+				using (var service = new StandInService())
+				{
+					var call = System.Threading.Tasks.Task.Run(() => service.Provider.SaveZone(new Zone { Code = "Z1" }));
+					Assert.True(call.Wait(System.TimeSpan.FromSeconds(20)));
+					Assert.Equal(1, service.Host.Executor.ExecutedCount);
+				}
+			}
+			finally
+			{
+				SLib.CommonSettings.Instance = usual;
+			}
+		}
 	}
 }

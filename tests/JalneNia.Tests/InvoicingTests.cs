@@ -63,5 +63,14 @@ namespace JalneNia.Tests
 				Assert.Equal("EOM", service.Provider.GetClosedPeriodData(1).Single().Remark);
 			}
 		}
+
+		[Fact]
+		public void MissingAgedOrStatementAmountsCountAsZero()
+		{
+			var invoice = new Invoice { RefStatementType = 1, StatementBalance = 100 };
+			Assert.Equal(100, invoice.TotalDue);
+			Assert.Equal(0, new Invoice { RefStatementType = 1 }.StatementBalance_Dis);
+			Assert.Equal(invoice.DebitAdjustmentsValue - invoice.CashReceivedValue - invoice.PaymentReceivedValue - invoice.CreditAdjustmentsValue, invoice.Balance);
+		}
 	}
 }
