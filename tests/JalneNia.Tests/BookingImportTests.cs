@@ -4,7 +4,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J7: booking imports.</summary>
+	/// <summary>Booking imports.</summary>
 	public class BookingImportTests
 	{
 		[Fact]

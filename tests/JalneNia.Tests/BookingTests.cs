@@ -5,7 +5,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J6: bookings.</summary>
+	/// <summary>Bookings.</summary>
 	public class BookingTests
 	{
 		private static Booking NewBooking(long clientId)

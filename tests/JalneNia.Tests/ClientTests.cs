@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J4: clients and accounts.</summary>
+	/// <summary>Clients and accounts.</summary>
 	public class ClientTests
 	{
 		[Fact]

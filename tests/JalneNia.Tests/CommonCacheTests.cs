@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J2: the common cache.</summary>
+	/// <summary>The common cache.</summary>
 	public class CommonCacheTests
 	{
 		[Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J5: contacts, passengers, students, addresses.</summary>
+	/// <summary>Contacts, passengers, students, addresses.</summary>
 	public class ContactTests
 	{
 		[Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J12: contractor pay (RCTI).</summary>
+	/// <summary>Contractor pay (RCTI).</summary>
 	public class ContractorPayTests
 	{
 		private static ContractorInvoice Rcti(long contractor, long payRun, decimal net) => new ContractorInvoice

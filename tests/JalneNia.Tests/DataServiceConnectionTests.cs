@@ -5,7 +5,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J1: connect and call the data service.</summary>
+	/// <summary>Connect and call the data service.</summary>
 	public class DataServiceConnectionTests
 	{
 		[Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J8: dispatch and allocation.</summary>
+	/// <summary>Dispatch and allocation.</summary>
 	public class DispatchTests
 	{
 		private static long StoreBooking(StandInService service, long port, DateTime date, long status, long? vehicle = null)

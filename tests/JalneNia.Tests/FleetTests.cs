@@ -8,7 +8,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J9: chauffeurs and vehicles.</summary>
+	/// <summary>Chauffeurs and vehicles.</summary>
 	public class FleetTests
 	{
 		[Fact]

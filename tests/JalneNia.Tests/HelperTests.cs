@@ -11,7 +11,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J19 PDF merge and J20 helpers of Utils.</summary>
+	/// <summary>PDF merge and the helpers of Utils.</summary>
 	public class HelperTests
 	{
 		private static MemoryStream Pdf(int pages)

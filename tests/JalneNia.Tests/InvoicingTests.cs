@@ -5,7 +5,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J11: client invoicing.</summary>
+	/// <summary>Client invoicing.</summary>
 	public class InvoicingTests
 	{
 		[Fact]

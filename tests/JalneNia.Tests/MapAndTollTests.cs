@@ -7,7 +7,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J17 maps and distance, J18 toll charges: Utils against the stand-in web APIs.</summary>
+	/// <summary>Maps and distance, toll charges: Utils against the stand-in web APIs.</summary>
 	public class MapAndTollTests
 	{
 		[Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J13: payments and credit cards.</summary>
+	/// <summary>Payments and credit cards.</summary>
 	public class PaymentTests
 	{
 		[Fact]

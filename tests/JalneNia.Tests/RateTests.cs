@@ -7,7 +7,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J10: rates and charges.</summary>
+	/// <summary>Rates and charges.</summary>
 	public class RateTests
 	{
 		[Fact]

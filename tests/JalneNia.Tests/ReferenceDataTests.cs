@@ -8,7 +8,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J15: reference data.</summary>
+	/// <summary>Reference data.</summary>
 	public class ReferenceDataTests
 	{
 		[Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J16: reports, through the reporting provider against report rows the stand-in was seeded with.</summary>
+	/// <summary>Reports, through the reporting provider against report rows the stand-in was seeded with.</summary>
 	public class ReportTests
 	{
 		/// <summary>The stand-in seeded with the report rows; the reporting provider loads the table its reports look up.</summary>

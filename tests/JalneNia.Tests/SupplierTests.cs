@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J14: suppliers.</summary>
+	/// <summary>Suppliers.</summary>
 	public class SupplierTests
 	{
 		[Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace JalneNia.Tests
 {
-	/// <summary>J3: users, roles, login.</summary>
+	/// <summary>Users, roles, login.</summary>
 	public class UserTests
 	{
 		[Fact]
