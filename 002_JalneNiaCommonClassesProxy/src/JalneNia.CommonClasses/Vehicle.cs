@@ -470,7 +470,7 @@ namespace JalneNia.CommonClasses
 
         public override void Merge(BaseClass actualObject)
         {
-            Vehicle actualItem = ((Vehicle)(object)actualObject);
+            Vehicle actualItem = (Vehicle)actualObject;
 
             VehicleType = actualItem.VehicleType;
             Contractor = actualItem.Contractor;
