@@ -124,7 +124,7 @@ namespace JalneNia.DataProvider
 			T result = default(T);
 
 			int maxTries = m_Settings.TriesReconnectToDataService;
-			int currentTree = 0;
+			int currentTry = 0;
 
 			ICommunicationObject currentClient = (ICommunicationObject)m_DataService;
 
@@ -196,10 +196,10 @@ namespace JalneNia.DataProvider
 					if (currentClient.State != CommunicationState.Faulted)
 						throw new WarningException("Network Communication error: Please restart your application and try again.\nIf issue still persist then contact Customer Support", innerException: communicationException);
 
-					if (currentTree < maxTries)
+					if (currentTry < maxTries)
 					{
 						bReInitDataService = true;
-						currentTree++;
+						currentTry++;
 						continue;
 					}
 					else

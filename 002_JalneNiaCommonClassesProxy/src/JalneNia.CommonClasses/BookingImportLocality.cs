@@ -32,24 +32,24 @@ namespace JalneNia.CommonClasses
         [ProtoMember(6)] public string Notes { get; set; }
         public bool m_IsDummy;
 
-        private Facility m_Factility;
+        private Facility m_Facility;
 
         [ProtoMember(7)]
         public Facility Facility
         {
-            get => m_Factility;
+            get => m_Facility;
 
             set
             {
-                m_Factility = value;
+                m_Facility = value;
 
-                if (m_Factility != null)
+                if (m_Facility != null)
                 {
-                    if (!string.IsNullOrEmpty(m_Factility?.Description))
-                        Description = m_Factility?.Description;
+                    if (!string.IsNullOrEmpty(m_Facility?.Description))
+                        Description = m_Facility?.Description;
 
-                    if (!string.IsNullOrEmpty(m_Factility?.Code))
-                        Code = m_Factility?.Code;
+                    if (!string.IsNullOrEmpty(m_Facility?.Code))
+                        Code = m_Facility?.Code;
                 }
             }
         }

@@ -683,15 +683,15 @@ namespace JalneNia.DataProvider
             }
             else if (existingType == typeof(UserRole))
             {
-                var exisitingRole = existingObj as UserRole;
+                var existingRole = existingObj as UserRole;
                 var newRole = newObj as UserRole;
 
-                var oldPermissionList = exisitingRole.UserPermissionList;
+                var oldPermissionList = existingRole.UserPermissionList;
                 existingObj.Merge(newObj);
 
                 if (oldPermissionList != newRole.UserPermissionList)
                 {
-                    FillReferences(exisitingRole);
+                    FillReferences(existingRole);
                 }
             }
             else
