@@ -130,21 +130,21 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                return (RefCreditCardTransactionStatus == 6 ? ReceiptNumber.ToString() : this.TransactionID);
+                return (RefCreditCardTransactionStatus == (long)CreditCardTransactionStatusEnum.Paid ? ReceiptNumber.ToString() : this.TransactionID);
             }
         }
         public DateTime? PaidTransactionDate
         {
             get
             {
-                return RefCreditCardTransactionStatus == 6 ? ReceiptDatePaid : this.TransactionDate;
+                return RefCreditCardTransactionStatus == (long)CreditCardTransactionStatusEnum.Paid ? ReceiptDatePaid : this.TransactionDate;
             }
         }
         public decimal PaidTransactionAmount
         {
             get
             {
-                return RefCreditCardTransactionStatus == 6 ? AmountToCharge : this.TransactionAmount;
+                return RefCreditCardTransactionStatus == (long)CreditCardTransactionStatusEnum.Paid ? AmountToCharge : this.TransactionAmount;
             }
         }
 

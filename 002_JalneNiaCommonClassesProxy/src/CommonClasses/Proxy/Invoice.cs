@@ -286,7 +286,7 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                return (RefStatementType == 1) ? StatementBalance.GetValueOrDefault() : BalanceLessDiscount;
+                return (RefStatementType == (long)StatementTypeEnum.DiscountPerJob) ? StatementBalance.GetValueOrDefault() : BalanceLessDiscount;
             }
         }
 
@@ -302,7 +302,7 @@ namespace JalneNia.CommonClasses
         {
             get
             {
-                return (RefStatementType == 1) ? (TotalTransactions.GetValueOrDefault()) : ((TotalTransactions == null) ? (0 - TotalDiscount) : TotalTransactions.GetValueOrDefault());
+                return (RefStatementType == (long)StatementTypeEnum.DiscountPerJob) ? (TotalTransactions.GetValueOrDefault()) : ((TotalTransactions == null) ? (0 - TotalDiscount) : TotalTransactions.GetValueOrDefault());
             }
         }
 
