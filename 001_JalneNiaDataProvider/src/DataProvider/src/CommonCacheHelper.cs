@@ -677,8 +677,7 @@ namespace JalneNia.DataProvider
                 //__ Update ALL userroles holding it instead of 1 role only
                 foreach (var role in m_CommonCache.UserRoleList)
                 {
-                    if (role.UserPermissionList.ContainsKey(permission.Id))
-                        role.UserPermissionList.AddUnique(permission);
+                    role.UserPermissionList.ReplaceById(permission);
                 }
             }
             else if (existingType == typeof(UserRole))
