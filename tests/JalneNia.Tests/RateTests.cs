@@ -60,6 +60,9 @@ namespace JalneNia.Tests
 				service.Provider.SaveCopyZoneRateSet(zoneSet);
 				ZoneRateSet copy = service.Provider.GetZoneRateSet(null, zoneKey.Id, sydney).Single(s => s.Id != zoneSet.Id);
 				Assert.Equal(55m, service.Provider.GetZoneRate(null, copy.Id).ZoneRateList.Single().FlatRate);
+				// A set read from the service carries its key's id only; merging it must not need the key object.
+				zoneSet.Merge(copy);
+				Assert.Equal(zoneKey.Id, zoneSet.RefZoneRateKey);
 
 				var chargeKey = new ConditionChargeKey { RefPort = 1, Code = "CK1" };
 				service.Provider.SaveConditionChargeKey(chargeKey);
@@ -74,6 +77,15 @@ namespace JalneNia.Tests
 				service.Provider.CopySetToKey(typeof(ConditionChargeSet), otherKey.Id.Value, chargeSet.Id.Value, DateTime.Today.AddMonths(1), DateTime.Today.AddYears(1));
 				ConditionChargeSet copied = service.Provider.GetConditionChargeSet(null, otherKey.Id, sydney).Single();
 				Assert.Equal(DateTime.Today.AddMonths(1), copied.StartDate);
+				chargeSet.Merge(copied);
+				Assert.Equal(otherKey.Id, chargeSet.RefConditionChargeKey);
+				Assert.Equal(copied.StartDate, chargeSet.StartDate);
+				var offloadChargeSet = new OffloadConditionChargeSet();
+				offloadChargeSet.Merge(new OffloadConditionChargeSet { RefOffloadConditionChargeKey = 7 });
+				Assert.Equal(7, offloadChargeSet.RefOffloadConditionChargeKey);
+				var offloadZoneSet = new OffloadZoneRateSet();
+				offloadZoneSet.Merge(new OffloadZoneRateSet { RefOffloadZoneRateKey = 8 });
+				Assert.Equal(8, offloadZoneSet.RefOffloadZoneRateKey);
 				Assert.Equal(12m, service.Provider.GetConditionCharge(copied.Id, sydney).Single().Rate);
 			}
 		}

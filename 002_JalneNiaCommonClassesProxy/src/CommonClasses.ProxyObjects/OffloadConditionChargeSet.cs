@@ -43,7 +43,8 @@ namespace JalneNia.CommonClasses
         public override void Merge(BaseClass actualObject)
         {
             var actualOffloadConditionChargeSet = (OffloadConditionChargeSet)actualObject;
-            OffloadConditionChargeKey = actualOffloadConditionChargeSet.OffloadConditionChargeKey;
+            m_OffloadConditionChargeKey = actualOffloadConditionChargeSet.OffloadConditionChargeKey;
+            RefOffloadConditionChargeKey = actualOffloadConditionChargeSet.RefOffloadConditionChargeKey;
             base.Merge(actualObject);
         }
     }

@@ -48,7 +48,9 @@ namespace JalneNia.CommonClasses
         {
             var o = (ZoneRateSet)actualObject;
 
-            ZoneRateKey = o.ZoneRateKey;
+            m_ZoneRateKey = o.ZoneRateKey;
+            RefZoneRateKey = o.RefZoneRateKey;
+            ZoneRateKeyDescription = o.ZoneRateKeyDescription;
 
             base.Merge(actualObject);
         }

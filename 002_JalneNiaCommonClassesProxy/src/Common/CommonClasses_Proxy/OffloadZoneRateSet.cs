@@ -39,7 +39,9 @@ namespace JalneNia.CommonClasses
         public override void Merge(BaseClass actualObject)
         {
             var actualObjectGeneric = (OffloadZoneRateSet)actualObject;
-            this.OffloadZoneRateKey = actualObjectGeneric.OffloadZoneRateKey;            
+            this.m_offloadZoneRateKey = actualObjectGeneric.OffloadZoneRateKey;
+            this.RefOffloadZoneRateKey = actualObjectGeneric.RefOffloadZoneRateKey;
+            this.OffloadZoneRateKeyDescription = actualObjectGeneric.OffloadZoneRateKeyDescription;
             base.Merge(actualObject);
         }
 

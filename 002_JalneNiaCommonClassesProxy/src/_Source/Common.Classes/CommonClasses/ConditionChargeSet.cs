@@ -47,7 +47,8 @@ namespace JalneNia.CommonClasses
         {
             var refObject = (ConditionChargeSet)actualObject;
 
-            ConditionChargeKey = refObject.ConditionChargeKey;
+            m_ConditionChargeKey = refObject.ConditionChargeKey;
+            RefConditionChargeKey = refObject.RefConditionChargeKey;
 
             base.Merge(actualObject);
         }
